@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Info panel (ticket history and report) of Lucky 16.
+/// </summary>
+public class Lucky16_GameInfo_Manager : Game_Info
+{
+    public static Lucky16_GameInfo_Manager Inst;
+
+    void Awake()
+    {
+        Inst = this;
+    }
+
+    protected override JSONObject HISTORY_REQUEST()
+    {
+        return SocketEventManager.Inst.LUCKY_CARD_16_GAME_HISTORY(false, "", "");
+    }
+
+    protected override JSONObject REPORT_REQUEST()
+    {
+        return SocketEventManager.Inst.LUCKY_CARD_16_REPORT(false, "", "");
+    }
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// Board of Roulette 00 (scene Roulate_00, events ROULETTE_*).
+/// </summary>
+public class Roullate00_Manager : Game_Manager
+{
+    public static Roullate00_Manager Inst;
+
+    void Awake()
+    {
+        Inst = this;
+    }
+
+    protected override JSONObject GAME_INFO_REQUEST()
+    {
+        return SocketEventManager.Inst.ROULETTE_GAME_INFO(true);
+    }
+
+    protected override JSONObject CLOSE_GAME_REQUEST()
+    {
+        return SocketEventManager.Inst.ROULETTE_CLOSE_GAME();
+    }
+
+    public string Win_wheel_Number = "";
+
+    /// <summary>The winning number is kept for the result piece, which WINNER_DECLARE moves.</summary>
+    internal override void START_SPIN(JSONObject data)
+    {
+        base.START_SPIN(data);
+        Win_wheel_Number = Win_Card;
+    }
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Info panel (ticket history and report) of Roulette 3D.
+/// </summary>
+public class Roullate_Mini_GameInfo_Manager : Game_Info
+{
+    public static Roullate_Mini_GameInfo_Manager Inst;
+
+    void Awake()
+    {
+        Inst = this;
+    }
+
+    protected override JSONObject HISTORY_REQUEST()
+    {
+        return SocketEventManager.Inst.ROULETTE_MINI_GAME_HISTORY(false, "", "");
+    }
+
+    protected override JSONObject REPORT_REQUEST()
+    {
+        return SocketEventManager.Inst.ROULETTE_MINI_REPORT(false, "", "");
+    }
+}

@@ -1,0 +1,6 @@
+public enum SocketState
+{
+    Connecting,
+    Running,
+    Close
+}

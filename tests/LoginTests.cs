@@ -1,0 +1,32 @@
+using UnityEngine;
+using Xunit;
+
+public class LoginTests
+{
+    [Fact]
+    public void LoginLoadsHomeWithTheUser()
+    {
+        using var s = new Session("login.json");
+        Assert.True(s.WaitFor(() => s.Scene == "Home"));
+        Assert.Equal("u1", GS.Inst._userData.Id);
+        Assert.Equal("demo", GS.Inst._userData.Name);
+        Assert.Equal(1250.5, GS.Inst._userData.TotalChips);
+        Assert.Equal("demo", PlayerPrefs.GetString("Last_Login_User"));
+        Assert.Equal("demo", PlayerPrefs.GetString("username"));
+        Assert.Equal("pw", PlayerPrefs.GetString("userpass"));
+        var sent = s.Sent("AppLunchDetails")[0].GetField("data");
+        Assert.Equal("\"pw\"", sent.GetField("password").ToString());
+    }
+
+    [Fact]
+    public void RefusedLoginShowsTheMessageAndStays()
+    {
+        using var s = new Session("""{ "AppLunchDetails": { "reply": { "err": true, "msg": "Wrong password", "data": {} } } }""");
+        Assert.True(s.WaitFor(() => CommenMSG.Inst.TxtMessage.text == "Wrong password"));
+        Assert.Equal("LOGIN", CommenMSG.Inst.TxtTitle.text);
+        Assert.False(PreeLoader.Inst.LoaderPanel.activeSelf);
+        s.Frames(1);
+        Assert.Equal("Login", s.Scene);
+        Assert.Equal(1f, CommenMSG.Inst.transform.localScale.x, 3);
+    }
+}
