@@ -1,0 +1,55 @@
+// Pieces every game scene has: the ticket printer's texts and, for the games whose board is a
+// Game_Manager, the board, its info panel, history and congratulation.
+using System.Linq;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class Scenes
+{
+    /// <summary>PrintingManager with its texts and 100 bet slots.</summary>
+    public static PrintingManager Printer(GameObject parent = null)
+    {
+        var p = Add<PrintingManager>("PrintingManager", parent);
+        foreach (var t in new[] { "TicketText", "Item1", "Item2", "Quantity1", "Quantity2" })
+            Set(p, t, Add<TextMeshProUGUI>(t, p.gameObject));
+        p.betsPositionsKeys = new string[100];
+        p.betsPositionsBets = new string[100];
+        return p;
+    }
+
+    /// <summary>
+    /// A Game_Manager board with its texts and buttons (BTN_Close sends the game's close), history
+    /// texts, congratulation panel, info panel and the printer. Returns the board.
+    /// </summary>
+    public static TManager GameBoard<TManager, TInfo, THistory, TCongrats>(int historyCount = 10)
+        where TManager : Game_Manager where TInfo : Game_Info where THistory : Game_History where TCongrats : Game_Congratulation
+    {
+        var board = Obj("Board");
+        var m = board.AddComponent<TManager>();
+        foreach (var t in new[] { "TxtAdminText", "TxtGameID", "TxtTotalBalance", "TxtWinChips", "TxtPlayChips", "Txt_DROW_TIME", "TXT_NAME", "TXT_Timer_Counter", "TxtWinCard" })
+            Set(m, t, Text(t, board));
+        foreach (var b in new[] { "BTN_CLEAR", "BTN_REPET", "BTN_DOUBLE", "BTN_BET" })
+            Set(m, b, Button(b, board));
+        Set(m, "BTN_Close", Button("BTN_Close", board));
+
+        var history = Add<THistory>("History_" + typeof(THistory).Name, board);
+        Wire(history, "_History_Result", Texts("TxtHistResult", history.gameObject, historyCount), "_History_Time", Texts("TxtHistTime", history.gameObject, historyCount));
+        var congrats = Panel("Congratulation", board).AddComponent<TCongrats>();
+        Set(congrats, "TXT_WON_AMOUNT", Text("TXT_WON_AMOUNT", congrats.gameObject));
+        Wire(m, "History", history, "Congratulation", congrats);
+
+        var info = Panel("GameInfo", board).AddComponent<TInfo>();
+        Scroll("InfoScroll", info.gameObject, out var content, "Game_InfoContent");
+        Wire(info, "Game_InfoContent", content,
+            "PFB_GAME_HIST", RowPrefab("PFB_GAME_HIST", "TxtTicketID", "TxtGameID", "TxtPlayed", "TxtWon", "TxtStatus", "TxtResult", "TxtDrawTime", "TxtTicketTime"),
+            "PFB_GAME_REPORT", RowPrefab("PFB_GAME_REPORT", "TxtName", "TxtPlay", "TxtWin", "TxtClaim", "TxtUnClaim", "TxtEnd", "TxtCOMM", "TxtNTP"));
+        Button("BTN_INFO", board, info.OPEN_INFO_SCREEN);
+        Button("BTN_Info_History", info.gameObject, info.CLICK_GAME_HISTORY);
+        Button("BTN_Info_Report", info.gameObject, info.CLICK_GAME_REPORT);
+        Button("BTN_Info_Close", info.gameObject, info.CLOSE_INFO_SCREEN);
+
+        Printer(board);
+        return m;
+    }
+}
