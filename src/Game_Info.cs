@@ -11,6 +11,7 @@ using UnityEngine.UI;
 public abstract class Game_Info : MonoBehaviour
 {
     public string SelectedRow_DATA_ID = "";
+    public string SelectedRow_DATA_TICKETID = "";
     public GameObject PFB_GAME_HIST;
     public GameObject PFB_GAME_REPORT;
     public RectTransform Game_InfoContent;
@@ -25,6 +26,35 @@ public abstract class Game_Info : MonoBehaviour
     protected abstract JSONObject HISTORY_REQUEST();
     /// <summary>The game's report request.</summary>
     protected abstract JSONObject REPORT_REQUEST();
+
+    /// <summary>The game's claim of one ticket, all-claim and cancel requests, where it has them.</summary>
+    protected virtual JSONObject CLAIM_REQUEST(string ticketID) { return null; }
+    protected virtual JSONObject ALL_CLAIM_REQUEST() { return null; }
+    protected virtual JSONObject CANCEL_REQUEST() { return null; }
+
+    public void CLICK_CLAIM()
+    {
+        SEND(CLAIM_REQUEST(SelectedRow_DATA_TICKETID));
+    }
+
+    public void CLICK_ALL_CLAIM()
+    {
+        SEND(ALL_CLAIM_REQUEST());
+    }
+
+    public void CLICK_CANCEL()
+    {
+        SEND(CANCEL_REQUEST());
+    }
+
+    void SEND(JSONObject request)
+    {
+        if (request != null)
+        {
+            PreeLoader.Inst.Show();
+            SocketHandler.Inst.SendData(request);
+        }
+    }
 
     public void OPEN_INFO_SCREEN()
     {
@@ -75,7 +105,12 @@ public abstract class Game_Info : MonoBehaviour
             if (entry.HasField("_id"))
             {
                 string id = entry.GetField("_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
-                row.GetComponent<Button>().onClick.AddListener(() => SelectedRow_DATA_ID = id);
+                string ticket = row.transform.GetChild(0).GetComponent<Text>().text;
+                row.GetComponent<Button>().onClick.AddListener(() =>
+                {
+                    SelectedRow_DATA_ID = id;
+                    SelectedRow_DATA_TICKETID = ticket;
+                });
             }
         }
     }

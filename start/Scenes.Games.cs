@@ -48,6 +48,9 @@ public static partial class Scenes
         Button("BTN_Info_History", info.gameObject, info.CLICK_GAME_HISTORY);
         Button("BTN_Info_Report", info.gameObject, info.CLICK_GAME_REPORT);
         Button("BTN_Info_Close", info.gameObject, info.CLOSE_INFO_SCREEN);
+        Button("BTN_Info_Claim", info.gameObject, info.CLICK_CLAIM);
+        Button("BTN_Info_AllClaim", info.gameObject, info.CLICK_ALL_CLAIM);
+        Button("BTN_Info_Cancel", info.gameObject, info.CLICK_CANCEL);
 
         Printer(board);
         return m;
