@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Matka's selection events, as DC_EventSystem.
+/// Matka's selection events, as DC_EventSystem: a chip's click (Matka_Bet_Selection) is raised to
+/// every chip; EVENT_SYSTEM_NUMBER_CLEAR drops their handlers when the game is left.
 /// </summary>
 public class Matka_EventSetup : MonoBehaviour
 {

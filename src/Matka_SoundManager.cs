@@ -16,6 +16,12 @@ public class Matka_SoundManager : MonoBehaviour
         Inst = this;
     }
 
+    internal void StopSFX()
+    {
+        SFXAudio.Stop();
+        SFXAdio_spin.Stop();
+    }
+
     internal void PlaySFX(int clipID)
     {
         SFXAudio.clip = SFX[clipID];
