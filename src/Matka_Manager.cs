@@ -404,9 +404,6 @@ public class Matka_Manager : MonoBehaviour
 
                     for (int my = 0; my < ja.Count; my++)
                     {
-                        // BET_SEND stores each index relative to its own category list, but here
-                        // it is read as an index into AllBox_LIST. The two match only for the
-                        // first category, or when AllBox_LIST is laid out so they line up.
                         Last_BETBOX_LIST.Add(AllBox_LIST[int.Parse(ja[my].ToString())]);
                         Last_BETBOX_LIST[my].My_Last_BetValue = jas[my].ToString().Trim(Casino_Config.Inst.trim_char_arry);
                     }
@@ -803,9 +800,9 @@ public class Matka_Manager : MonoBehaviour
                 Bet_Value_akda.AddField(AllBox_Akda[i].BoxNumber_Rect.GetComponent<Text>().text, int.Parse(AllBox_Akda[i].Txt_MyBet.text));
                 AllBox_Akda[i].My_Last_BetValue = AllBox_Akda[i].Txt_MyBet.text;
                 Last_BETBOX_LIST.Add(AllBox_Akda[i]);
-                // The index stored is i within the category list, so the same index can appear for
-                // boxes in different categories.
-                myLast_Chips.Add(i);
+                // The index stored is the box's place in AllBox_LIST, where JOIN_OLD_GAME looks it
+                // up on a rejoin.
+                myLast_Chips.Add(AllBox_LIST.IndexOf(AllBox_Akda[i]));
                 myLast_bet.Add(AllBox_Akda[i].Txt_MyBet.text);
             }
         }
@@ -816,7 +813,7 @@ public class Matka_Manager : MonoBehaviour
                 Bet_Value_triple.AddField(AllBox_Triple[i].BoxNumber_Rect.GetComponent<Text>().text, int.Parse(AllBox_Triple[i].Txt_MyBet.text));
                 AllBox_Triple[i].My_Last_BetValue = AllBox_Triple[i].Txt_MyBet.text;
                 Last_BETBOX_LIST.Add(AllBox_Triple[i]);
-                myLast_Chips.Add(i);
+                myLast_Chips.Add(AllBox_LIST.IndexOf(AllBox_Triple[i]));
                 myLast_bet.Add(AllBox_Triple[i].Txt_MyBet.text);
             }
         }
@@ -828,7 +825,7 @@ public class Matka_Manager : MonoBehaviour
                 Bet_Value_double.AddField(AllBox_Double[i].BoxNumber_Rect.GetComponent<Text>().text, int.Parse(AllBox_Double[i].Txt_MyBet.text));
                 AllBox_Double[i].My_Last_BetValue = AllBox_Double[i].Txt_MyBet.text;
                 Last_BETBOX_LIST.Add(AllBox_Double[i]);
-                myLast_Chips.Add(i);
+                myLast_Chips.Add(AllBox_LIST.IndexOf(AllBox_Double[i]));
                 myLast_bet.Add(AllBox_Double[i].Txt_MyBet.text);
             }
         }
@@ -839,7 +836,7 @@ public class Matka_Manager : MonoBehaviour
                 Bet_Value_single.AddField(AllBox_Single[i].BoxNumber_Rect.GetComponent<Text>().text, int.Parse(AllBox_Single[i].Txt_MyBet.text));
                 AllBox_Single[i].My_Last_BetValue = AllBox_Single[i].Txt_MyBet.text;
                 Last_BETBOX_LIST.Add(AllBox_Single[i]);
-                myLast_Chips.Add(i);
+                myLast_Chips.Add(AllBox_LIST.IndexOf(AllBox_Single[i]));
                 myLast_bet.Add(AllBox_Single[i].Txt_MyBet.text);
             }
                 
@@ -904,8 +901,7 @@ public class Matka_Manager : MonoBehaviour
     {
         Matka_SoundManager.Inst.PlaySFX(0);
         // Take blocks Repeat and Double. The checks use the on-screen balance text, not the stored
-        // wallet value, and that text is float-parsed here but int-parsed below, so a fractional
-        // balance throws.
+        // wallet value.
         if (!Take && float.Parse(TxtTotalBalance.text) > 0)
         {
             double Re_Amount = 0;
@@ -915,7 +911,7 @@ public class Matka_Manager : MonoBehaviour
             }
 
 
-            if (int.Parse(TxtTotalBalance.text) < Re_Amount)
+            if (float.Parse(TxtTotalBalance.text) < Re_Amount)
             {
                 Matka_SoundManager.Inst.PlaySFX(0);
                 Matka_Congratulation.Inst.OPEN_CONGRATS("You don't have sufficient balance to Rebet");
@@ -1004,7 +1000,7 @@ public class Matka_Manager : MonoBehaviour
 
             // Doubling costs as much again as the stakes now on the board. With a 50 stake and a
             // 20 stake, 70 is taken from the displayed balance.
-            if (int.Parse(TxtTotalBalance.text) < DoubleAmount)
+            if (float.Parse(TxtTotalBalance.text) < DoubleAmount)
             {
                 Matka_SoundManager.Inst.PlaySFX(0);
                 Matka_Congratulation.Inst.OPEN_CONGRATS("You don't have sufficient balance to Double");

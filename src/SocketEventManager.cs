@@ -3193,9 +3193,8 @@ public class SocketEventManager : MonoBehaviour
         JSONObject obj = new JSONObject();
         JSONObject obj1 = new JSONObject();
         obj.AddField("en", "MATKA_CANCEL_BET");
-        // The g_id is read from Tripple_GameInfoManager, the same instance TRIPLE_CANCEL_BET
-        // reads.
-        obj1.AddField("g_id", Tripple_GameInfoManager.Inst.SelectedRow_DATA_ID);
+        // The g_id is the history row picked in Matka's own info panel.
+        obj1.AddField("g_id", Matka_GameInfo.Inst.SelectedRow_DATA_ID);
         obj.AddField("data", obj1);
         return obj;
     }
