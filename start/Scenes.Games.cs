@@ -39,6 +39,15 @@ public static partial class Scenes
         Set(congrats, "TXT_WON_AMOUNT", Text("TXT_WON_AMOUNT", congrats.gameObject));
         Wire(m, "History", history, "Congratulation", congrats);
 
+        InfoPanel<TInfo>(board);
+
+        Printer(board);
+        return m;
+    }
+
+    /// <summary>A game's info panel (closed), its row prefabs and buttons, and BTN_INFO that opens it.</summary>
+    public static TInfo InfoPanel<TInfo>(GameObject board) where TInfo : Game_Info
+    {
         var info = Panel("GameInfo", board).AddComponent<TInfo>();
         Scroll("InfoScroll", info.gameObject, out var content, "Game_InfoContent");
         Wire(info, "Game_InfoContent", content,
@@ -51,8 +60,6 @@ public static partial class Scenes
         Button("BTN_Info_Claim", info.gameObject, info.CLICK_CLAIM);
         Button("BTN_Info_AllClaim", info.gameObject, info.CLICK_ALL_CLAIM);
         Button("BTN_Info_Cancel", info.gameObject, info.CLICK_CANCEL);
-
-        Printer(board);
-        return m;
+        return info;
     }
 }
