@@ -25,6 +25,17 @@ public static partial class Scenes
     public static TManager GameBoard<TManager, TInfo, THistory, TCongrats>(int historyCount = 10)
         where TManager : Game_Manager where TInfo : Game_Info where THistory : Game_History where TCongrats : Game_Congratulation
     {
+        var m = GameBoard<TManager, TInfo, THistory>(historyCount);
+        var congrats = Panel("Congratulation", m.gameObject).AddComponent<TCongrats>();
+        Set(congrats, "TXT_WON_AMOUNT", Text("TXT_WON_AMOUNT", congrats.gameObject));
+        Set(m, "Congratulation", congrats);
+        return m;
+    }
+
+    /// <summary>The same board for a game that has no congratulation panel.</summary>
+    public static TManager GameBoard<TManager, TInfo, THistory>(int historyCount = 10)
+        where TManager : Game_Manager where TInfo : Game_Info where THistory : Game_History
+    {
         var board = Obj("Board");
         var m = board.AddComponent<TManager>();
         foreach (var t in new[] { "TxtAdminText", "TxtGameID", "TxtTotalBalance", "TxtWinChips", "TxtPlayChips", "Txt_DROW_TIME", "TXT_NAME", "TXT_Timer_Counter", "TxtWinCard" })
@@ -35,9 +46,7 @@ public static partial class Scenes
 
         var history = Add<THistory>("History_" + typeof(THistory).Name, board);
         Wire(history, "_History_Result", Texts("TxtHistResult", history.gameObject, historyCount), "_History_Time", Texts("TxtHistTime", history.gameObject, historyCount));
-        var congrats = Panel("Congratulation", board).AddComponent<TCongrats>();
-        Set(congrats, "TXT_WON_AMOUNT", Text("TXT_WON_AMOUNT", congrats.gameObject));
-        Wire(m, "History", history, "Congratulation", congrats);
+        Set(m, "History", history);
 
         var info = Panel("GameInfo", board).AddComponent<TInfo>();
         Scroll("InfoScroll", info.gameObject, out var content, "Game_InfoContent");
