@@ -21,4 +21,19 @@ public class EU_GameInfo : Game_Info
     {
         return SocketEventManager.Inst.ROULETTE_EUROPEAN_REPORT(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.ROULETTE_EUROPEAN_CLAIM_TICKET(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.ROULETTE_EUROPEAN_ALL_CLAIM();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.ROULETTE_EUROPEAN_CANCEL_BET();
+    }
 }

@@ -21,4 +21,19 @@ public class Roullate_0_GameInfo_Manager : Game_Info
     {
         return SocketEventManager.Inst.ROULETTE0_REPORT(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.ROULETTE0_CLAIM_TICKET(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.ROULETTE0_ALL_CLAIM();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.ROULETTE0_CANCEL_BET();
+    }
 }

@@ -21,4 +21,19 @@ public class Roullate_Mini_GameInfo_Manager : Game_Info
     {
         return SocketEventManager.Inst.ROULETTE_MINI_REPORT(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.ROULETTE_MINI_CLAIM(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.ROULETTE_MINI_ALL_CLAIM();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.ROULETTE_MINI_CANCEL_BET();
+    }
 }
