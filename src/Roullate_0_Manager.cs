@@ -24,7 +24,7 @@ public class Roullate_0_Manager : Game_Manager
 
     public string Win_wheel_Number = "";
 
-    /// <summary>The winning number is kept for the result piece, which WINNER_DECLARE moves.</summary>
+    /// <summary>The winning number is kept, as the claim reply keeps the last one.</summary>
     internal override void START_SPIN(JSONObject data)
     {
         base.START_SPIN(data);

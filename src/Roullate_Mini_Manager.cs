@@ -24,10 +24,16 @@ public class Roullate_Mini_Manager : Game_Manager
 
     public string Win_wheel_Number = "";
 
-    /// <summary>The winning number is kept for the result piece, which WINNER_DECLARE moves.</summary>
+    /// <summary>The winning number is kept, as the claim reply keeps the last one.</summary>
     internal override void START_SPIN(JSONObject data)
     {
         base.START_SPIN(data);
         Win_wheel_Number = Win_Card;
+    }
+
+    /// <summary>The result shows on the result ball.</summary>
+    protected override void SHOW_RESULT(string winCard)
+    {
+        Roullate_Mini_ResultSpinner.Inst.ResultBallSwap(winCard);
     }
 }
