@@ -115,6 +115,8 @@ public class RouletteTests
         var s = new Session("roulette.json", scene);
         Assert.True(s.WaitFor(() => s.Text("TxtGameID") == "g1"));
         s.Host.Do("click BTN_INFO");
+        s.Frames(0.5f); // open first: a reply that comes while the panel is closed lists nothing
+        s.Host.Do("click BTN_Info_History");
         Assert.True(s.WaitFor(() => GameObject.Find("PFB_GAME_HIST(Clone)") != null));
         Assert.Equal(("T1", "Not claim"), (s.Text("TxtTicketID"), s.Text("TxtStatus")));
         s.Host.Do("click PFB_GAME_HIST(Clone)");
@@ -122,13 +124,13 @@ public class RouletteTests
         Assert.Equal("\"T1\"", s.WaitForSent(prefix + "_CLAIM").GetField("data").GetField("ticketID").ToString());
         Assert.True(s.WaitFor(() => s.Text("TxtHistResult0") == "17"));
         Assert.Equal((winText, "0"), (s.Text("TxtWinChips"), s.Text("TxtPlayChips")));
-        s.WaitForSent(prefix + "_GAME_HISTORY", 2);
+        s.WaitForSent(prefix + "_GAME_HISTORY", 3);
         s.Host.Do("click BTN_Info_AllClaim");
         s.WaitForSent(prefix + "_ALL_CLAIM");
-        s.WaitForSent(prefix + "_GAME_HISTORY", 3);
+        s.WaitForSent(prefix + "_GAME_HISTORY", 4);
         s.Host.Do("click BTN_Info_Cancel");
         Assert.Equal("\"r1\"", s.WaitForSent(prefix + "_CANCEL_BET").GetField("data").GetField("g_id").ToString());
-        s.WaitForSent(prefix + "_GAME_HISTORY", 4);
+        s.WaitForSent(prefix + "_GAME_HISTORY", 5);
         return s;
     }
 
