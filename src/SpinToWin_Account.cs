@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Info panel (ticket history and report) of Single Chance's account screen.
+/// Single Chance's account screen: its ticket history (SINGLE_CHANCE_GAME_HISTORY lists here
+/// while the cancel screen is closed), with the claim, all-claim and cancel of the selected row.
 /// </summary>
 public class SpinToWin_Account : Game_Info
 {
@@ -20,5 +21,20 @@ public class SpinToWin_Account : Game_Info
     protected override JSONObject REPORT_REQUEST()
     {
         return SocketEventManager.Inst.SINGLE_CHANCE_REPORT(false, "", "");
+    }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.SINGLE_CHANCE_CLAIM(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.SINGLE_CHANCE_ALL_CLAIM();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.SINGLE_CHANCE_CANCEL_BET();
     }
 }
