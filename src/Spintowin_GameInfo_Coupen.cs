@@ -21,4 +21,19 @@ public class Spintowin_GameInfo_Coupen : Game_Info
     {
         return SocketEventManager.Inst.SINGLE_CHANCE_REPORT_Coupen(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.SINGLE_CHANCE_CLAIM_Coupen(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.SINGLE_CHANCE_ALL_CLAIM_Coupen();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.SINGLE_CHANCE_CANCEL_BET_Coupen();
+    }
 }

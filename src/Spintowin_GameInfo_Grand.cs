@@ -21,4 +21,19 @@ public class Spintowin_GameInfo_Grand : Game_Info
     {
         return SocketEventManager.Inst.SINGLE_CHANCE_THREE_REPORT(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.SINGLE_CHANCE_THREE_CLAIM_TICKET(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.SINGLE_CHANCE_THREE_ALL_CLAIM();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.SINGLE_CHANCE_THREE_CANCEL_BET();
+    }
 }
