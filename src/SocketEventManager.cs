@@ -3080,8 +3080,8 @@ public class SocketEventManager : MonoBehaviour
         JSONObject obj = new JSONObject();
         JSONObject obj1 = new JSONObject();
         obj.AddField("en", "TWO_CHANCE_CANCEL_BET");
-        // The g_id comes from Spintowin_GameInfo's selected row.
-        obj1.AddField("g_id", Spintowin_GameInfo.Inst.SelectedRow_DATA_ID);
+        // The g_id comes from the history row picked in this game's info panel (DC_PFB_Hist.ON_ROW_Click).
+        obj1.AddField("g_id", DC_GameInfo.Inst.SelectedRow_DATA_ID);
         obj.AddField("data", obj1);
         return obj;
     }
