@@ -31,10 +31,6 @@ public class CalendarController : MonoBehaviour
 
     public void PICK_DAY(int day)
     {
-        if (day > DateTime.DaysInMonth(ShownMonth.Year, ShownMonth.Month))
-        {
-            return;
-        }
         Target.text = new DateTime(ShownMonth.Year, ShownMonth.Month, day).ToString("d/M/yyyy");
         _calendarPanel.SetActive(false);
     }
