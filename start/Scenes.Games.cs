@@ -7,14 +7,14 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
-    /// <summary>PrintingManager with its texts and 100 bet slots.</summary>
+    /// <summary>PrintingManager with its texts and 100 empty bet slots, as the scene serializes them.</summary>
     public static PrintingManager Printer(GameObject parent = null)
     {
         var p = Add<PrintingManager>("PrintingManager", parent);
         foreach (var t in new[] { "TicketText", "Item1", "Item2", "Quantity1", "Quantity2" })
             Set(p, t, Add<TextMeshProUGUI>(t, p.gameObject));
-        p.betsPositionsKeys = new string[100];
-        p.betsPositionsBets = new string[100];
+        p.betsPositionsKeys = Enumerable.Repeat("", 100).ToArray();
+        p.betsPositionsBets = Enumerable.Repeat("", 100).ToArray();
         return p;
     }
 

@@ -59,6 +59,11 @@ public class HomeTests
         Assert.True(s.WaitFor(() => s.Text("TxtBalance") == "900"));
         Assert.Equal("40", s.Text("TxtWinning"));
         Assert.Equal(40, GS.Inst._userData.WonChips);
+
+        s.Host.Do("scene Double_Chanse");
+        Assert.True(s.WaitFor(() => s.Scene == "Double_Chanse"));
+        s.Push("""{"en":"UPDATED_WALLET","data":{"chips":700,"game_winning":10}}""");
+        Assert.True(s.WaitFor(() => DC_GameManager.Inst.TxtTotalBalance.text == "700"));
     }
 
     [Fact]

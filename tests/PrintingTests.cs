@@ -144,8 +144,6 @@ public class PrintingTests
         foreach (var (scene, header) in new[] { ("SpinToWin_Coupen", "           LUCKY 10 Fruit\n\n       For Amusement Only\n\n"), ("12LuckyCards_Coupen", "           LUCKY 12 Fruit\n\n") })
         {
             p = Stage(s, scene);
-            Array.Fill(p.betsPositionsKeys, "");
-            Array.Fill(p.betsPositionsBets, "");
             p.betsPositionsKeys[0] = "A";
             p.betsPositionsBets[0] = "1";
             p.betsPositionsKeys[2] = "B";
