@@ -38,4 +38,43 @@ public class Fun_GameInfo : Game_Info
         }
         return SocketEventManager.Inst.FUN_REPORT(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        if (SceneManager.GetActiveScene().name == "FunTarget_New")
+        {
+            return SocketEventManager.Inst.FUN_CLAIM_TWO(ticketID);
+        }
+        if (SceneManager.GetActiveScene().name == "FunTarget_Three")
+        {
+            return SocketEventManager.Inst.FUN_CLAIM_THREE(ticketID);
+        }
+        return SocketEventManager.Inst.FUN_CLAIM(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        if (SceneManager.GetActiveScene().name == "FunTarget_New")
+        {
+            return SocketEventManager.Inst.FUN_ALL_CLAIM_TWO();
+        }
+        if (SceneManager.GetActiveScene().name == "FunTarget_Three")
+        {
+            return SocketEventManager.Inst.FUN_ALL_CLAIM_THREE();
+        }
+        return SocketEventManager.Inst.FUN_ALL_CLAIM();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        if (SceneManager.GetActiveScene().name == "FunTarget_New")
+        {
+            return SocketEventManager.Inst.FUN_CANCEL_BET_TWO();
+        }
+        if (SceneManager.GetActiveScene().name == "FunTarget_Three")
+        {
+            return SocketEventManager.Inst.FUN_CANCEL_BET_THREE();
+        }
+        return SocketEventManager.Inst.FUN_CANCEL_BET();
+    }
 }

@@ -21,4 +21,19 @@ public class Sorat_GameInfo : Game_Info
     {
         return SocketEventManager.Inst.LUCKY_SORAT_REPORT(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.LUCKY_SORAT_CLAIM(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.LUCKY_SORAT_ALL_CLAIM();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.LUCKY_SORAT_CANCEL_BET();
+    }
 }

@@ -21,4 +21,19 @@ public class UB_GameInfo : Game_Info
     {
         return SocketEventManager.Inst.ANDAR_BAHAR_REPORT(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.ANDAR_BAHAR_CLAIM(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.ANDAR_BAHAR_ALL_CLAIM();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.ANDAR_BAHAR_CANCEL_BET();
+    }
 }
