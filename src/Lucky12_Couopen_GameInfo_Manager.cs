@@ -21,4 +21,19 @@ public class Lucky12_Couopen_GameInfo_Manager : Game_Info
     {
         return SocketEventManager.Inst.LUCKY_CARD_12_THREE_REPORT(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.LUCKY_CARD_12_THREE_CLAIM(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.LUCKY_CARD_12_THREE_ALL_CLAIM();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.LUCKY_CARD_12_THREE_CANCEL_BET();
+    }
 }

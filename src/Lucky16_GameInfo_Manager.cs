@@ -21,4 +21,19 @@ public class Lucky16_GameInfo_Manager : Game_Info
     {
         return SocketEventManager.Inst.LUCKY_CARD_16_REPORT(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.LUCKY_CARD_16_CLAIM(ticketID);
+    }
+
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.LUCKY_CARD_16_ALL_CLAIM();
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.LUCKY_CARD_16_CANCEL_BET();
+    }
 }

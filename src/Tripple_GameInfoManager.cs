@@ -21,4 +21,14 @@ public class Tripple_GameInfoManager : Game_Info
     {
         return SocketEventManager.Inst.TRIPLE_REPORT(false, "", "");
     }
+
+    protected override JSONObject CLAIM_REQUEST(string ticketID)
+    {
+        return SocketEventManager.Inst.TRIPLE_CLAIM_TICKET(ticketID);
+    }
+
+    protected override JSONObject CANCEL_REQUEST()
+    {
+        return SocketEventManager.Inst.TRIPLE_CANCEL_BET();
+    }
 }
