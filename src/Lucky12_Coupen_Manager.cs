@@ -7,6 +7,9 @@ public class Lucky12_Coupen_Manager : Game_Manager
 {
     public static Lucky12_Coupen_Manager Inst;
 
+    [SerializeField]
+    Lucky12_Coupen_TimerHendler TimerHendler;
+
     void Awake()
     {
         Inst = this;
@@ -20,5 +23,11 @@ public class Lucky12_Coupen_Manager : Game_Manager
     protected override JSONObject CLOSE_GAME_REQUEST()
     {
         return SocketEventManager.Inst.LUCKY_CARD_12_CLOSE_GAME();
+    }
+
+    /// <summary>The coupon's countdown is its own timer (ring and mm:ss); from 10 s it locks the board.</summary>
+    protected override void START_COUNTDOWN(int seconds)
+    {
+        TimerHendler.StartTimerAnim(0, seconds, false);
     }
 }
