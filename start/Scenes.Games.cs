@@ -33,8 +33,12 @@ public static partial class Scenes
             Set(m, b, Button(b, board));
         Set(m, "BTN_Close", Button("BTN_Close", board));
 
-        var history = Add<THistory>("History_" + typeof(THistory).Name, board);
-        Wire(history, "_History_Result", Texts("TxtHistResult", history.gameObject, historyCount), "_History_Time", Texts("TxtHistTime", history.gameObject, historyCount));
+        Game_History history = null;
+        if (!typeof(THistory).IsAbstract) // a game without a history of its own passes Game_History
+        {
+            history = Add<THistory>("History_" + typeof(THistory).Name, board);
+            Wire(history, "_History_Result", Texts("TxtHistResult", history.gameObject, historyCount), "_History_Time", Texts("TxtHistTime", history.gameObject, historyCount));
+        }
         var congrats = Panel("Congratulation", board).AddComponent<TCongrats>();
         Set(congrats, "TXT_WON_AMOUNT", Text("TXT_WON_AMOUNT", congrats.gameObject));
         Wire(m, "History", history, "Congratulation", congrats);
