@@ -44,9 +44,12 @@ public static partial class Scenes
             Set(m, b, Button(b, board));
         Set(m, "BTN_Close", Button("BTN_Close", board));
 
-        var history = Add<THistory>("History_" + typeof(THistory).Name, board);
-        Wire(history, "_History_Result", Texts("TxtHistResult", history.gameObject, historyCount), "_History_Time", Texts("TxtHistTime", history.gameObject, historyCount));
-        Set(m, "History", history);
+        if (!typeof(THistory).IsAbstract) // a game without a history of its own passes Game_History
+        {
+            var history = Add<THistory>("History_" + typeof(THistory).Name, board);
+            Wire(history, "_History_Result", Texts("TxtHistResult", history.gameObject, historyCount), "_History_Time", Texts("TxtHistTime", history.gameObject, historyCount));
+            Set(m, "History", history);
+        }
 
         InfoPanel<TInfo>(board);
 

@@ -20,7 +20,7 @@ public class MatkaTests
     public void JoinAsksInfoAndShowsTheBoard()
     {
         using var s = Join();
-        Assert.Equal("false", s.Sent("MATKA_AUTO_ON_OFF")[0].GetField("data").GetField("auto_claim").ToString());
+        Assert.Equal("false", s.WaitForSent("MATKA_AUTO_ON_OFF").GetField("data").GetField("auto_claim").ToString());
         Assert.Equal("1250.5", s.Text("TxtTotalBalance"));
         Assert.Equal("10:15", s.Text("Txt_DROW_TIME"));
         Assert.Equal("389", s.Text("TxtSpinValue"));

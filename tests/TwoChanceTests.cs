@@ -27,7 +27,7 @@ public class TwoChanceTests
     public void JoinShowsTheBoardAndRunsTheCountdown()
     {
         using var s = Join();
-        Assert.Equal("false", s.Sent("TWO_CHANCE_AUTO_ON_OFF")[0].GetField("data").GetField("auto_claim").ToString());
+        Assert.Equal("false", s.WaitForSent("TWO_CHANCE_AUTO_ON_OFF").GetField("data").GetField("auto_claim").ToString());
         Assert.Single(s.Sent("TWO_CHANCE_GAME_INFO"));
         s.Host.Do("toggle Toggle_AC");
         Assert.Equal("true", s.WaitForSent("TWO_CHANCE_AUTO_ON_OFF", 2).GetField("data").GetField("auto_claim").ToString());
