@@ -57,21 +57,22 @@ public static partial class Scenes
         return m;
     }
 
-    /// <summary>A game's info panel (closed), its row prefabs and buttons, and BTN_INFO that opens it.</summary>
-    public static TInfo InfoPanel<TInfo>(GameObject board) where TInfo : Game_Info
+    /// <summary>A game's info panel (closed), its row prefabs and buttons (BTN_INFO opens it,
+    /// BTN_Info_History, ...); another label names another panel of the kind (BTN_ACCOUNT, ...).</summary>
+    public static TInfo InfoPanel<TInfo>(GameObject board, string panel = "GameInfo", string label = "Info", string content = "Game_InfoContent") where TInfo : Game_Info
     {
-        var info = Panel("GameInfo", board).AddComponent<TInfo>();
-        Scroll("InfoScroll", info.gameObject, out var content, "Game_InfoContent");
-        Wire(info, "Game_InfoContent", content,
+        var info = Panel(panel, board).AddComponent<TInfo>();
+        Scroll(label + "Scroll", info.gameObject, out var rows, content);
+        Wire(info, "Game_InfoContent", rows,
             "PFB_GAME_HIST", RowPrefab("PFB_GAME_HIST", "TxtTicketID", "TxtGameID", "TxtPlayed", "TxtWon", "TxtStatus", "TxtResult", "TxtDrawTime", "TxtTicketTime"),
             "PFB_GAME_REPORT", RowPrefab("PFB_GAME_REPORT", "TxtName", "TxtPlay", "TxtWin", "TxtClaim", "TxtUnClaim", "TxtEnd", "TxtCOMM", "TxtNTP"));
-        Button("BTN_INFO", board, info.OPEN_INFO_SCREEN);
-        Button("BTN_Info_History", info.gameObject, info.CLICK_GAME_HISTORY);
-        Button("BTN_Info_Report", info.gameObject, info.CLICK_GAME_REPORT);
-        Button("BTN_Info_Close", info.gameObject, info.CLOSE_INFO_SCREEN);
-        Button("BTN_Info_Claim", info.gameObject, info.CLICK_CLAIM);
-        Button("BTN_Info_AllClaim", info.gameObject, info.CLICK_ALL_CLAIM);
-        Button("BTN_Info_Cancel", info.gameObject, info.CLICK_CANCEL);
+        Button("BTN_" + label.ToUpper(), board, info.OPEN_INFO_SCREEN);
+        Button("BTN_" + label + "_History", info.gameObject, info.CLICK_GAME_HISTORY);
+        Button("BTN_" + label + "_Report", info.gameObject, info.CLICK_GAME_REPORT);
+        Button("BTN_" + label + "_Close", info.gameObject, info.CLOSE_INFO_SCREEN);
+        Button("BTN_" + label + "_Claim", info.gameObject, info.CLICK_CLAIM);
+        Button("BTN_" + label + "_AllClaim", info.gameObject, info.CLICK_ALL_CLAIM);
+        Button("BTN_" + label + "_Cancel", info.gameObject, info.CLICK_CANCEL);
         return info;
     }
 }

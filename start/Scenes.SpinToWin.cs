@@ -10,16 +10,7 @@ public static partial class Scenes
     {
         var board = GameBoard<Spintowin_Manager, Spintowin_GameInfo, Spintowin_History, Spintowin_Congratulation>().gameObject;
 
-        var account = Panel("Account", board).AddComponent<SpinToWin_Account>();
-        Scroll("AccountScroll", account.gameObject, out var accountContent, "AccountContent");
-        Wire(account, "Game_InfoContent", accountContent,
-            "PFB_GAME_HIST", RowPrefab("PFB_ACCOUNT_HIST", "TxtTicketID", "TxtGameID", "TxtPlayed", "TxtWon", "TxtStatus", "TxtResult", "TxtDrawTime", "TxtTicketTime"),
-            "PFB_GAME_REPORT", RowPrefab("PFB_ACCOUNT_REPORT", "TxtName", "TxtPlay", "TxtWin", "TxtClaim", "TxtUnClaim", "TxtEnd", "TxtCOMM", "TxtNTP"));
-        Button("BTN_ACCOUNT", board, account.OPEN_INFO_SCREEN);
-        Button("BTN_Account_Claim", account.gameObject, account.CLICK_CLAIM);
-        Button("BTN_Account_AllClaim", account.gameObject, account.CLICK_ALL_CLAIM);
-        Button("BTN_Account_Cancel", account.gameObject, account.CLICK_CANCEL);
-        Button("BTN_Account_Close", account.gameObject, account.CLOSE_INFO_SCREEN);
+        InfoPanel<SpinToWin_Account>(board, "Account", "Account", "AccountContent");
 
         var advance = Panel("AdvanceDraw", board).AddComponent<AdvanceDraw_Hendler>();
         var slot = Prefab("PFB_AdvanceDraw", row =>

@@ -75,15 +75,21 @@ public class SpinToWinTests
     static void SelectFirstRow(Session s, string open, string row)
     {
         s.Host.Do("click " + open);
-        Assert.True(s.WaitFor(() => GameObject.Find(row) != null));
+        Assert.True(s.WaitFor(() => Exists(row)));
         s.Host.Do("click " + row);
+    }
+
+    static bool Exists(string path)
+    {
+        try { return Host.Target(path) != null; }
+        catch (ArgumentException) { return false; }
     }
 
     [Fact]
     public void SpinToWinClaimGivesEachTicketStatusItsMessageOrTheCongratulation()
     {
         using var s = new Session(Quiet(), scene: "SpinToWin");
-        SelectFirstRow(s, "BTN_ACCOUNT", "PFB_ACCOUNT_HIST(Clone)");
+        SelectFirstRow(s, "BTN_ACCOUNT", "AccountContent/PFB_GAME_HIST(Clone)");
         string[] messages = { "Ticket not available!", "Ticket Canceled", "Not claim", "Not claim", "You Loss" };
         for (int status = 0; status < 5; status++)
         {
@@ -172,10 +178,10 @@ public class SpinToWinTests
         Assert.Equal("T1", s.WaitForSent("SINGLE_CHANCE_CANCEL_BET").GetField("data").GetField("g_id").str);
         Assert.True(s.WaitFor(() => CommenMSG.Inst.TxtMessage.text == "TICKET CANCEL SUCCESSFULLY."));
         s.WaitForSent("SINGLE_CHANCE_GAME_HISTORY", 2);
-        Assert.Null(GameObject.Find("PFB_ACCOUNT_HIST(Clone)"));
+        Assert.False(Exists("AccountContent/PFB_GAME_HIST(Clone)"));
         s.Host.Do("click BTN_CancelTicket_Close");
 
-        SelectFirstRow(s, "BTN_ACCOUNT", "PFB_ACCOUNT_HIST(Clone)");
+        SelectFirstRow(s, "BTN_ACCOUNT", "AccountContent/PFB_GAME_HIST(Clone)");
         Assert.Equal("Not claim", s.Text("AccountContent/TxtStatus"));
         s.Host.Do("click BTN_Account_Cancel");
         Assert.Equal("r1", s.WaitForSent("SINGLE_CHANCE_CANCEL_BET", 2).GetField("data").GetField("g_id").str);
