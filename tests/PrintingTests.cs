@@ -1,10 +1,9 @@
 using System.IO.Compression;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
-// Printing (PrintingManager) through the Double_Chanse scene and, for the layouts of other games,
-// on a printer built in the test while the active scene carries that game's name.
+// Printing (PrintingManager) through the Double_Chanse scene, and the rules of the ticket layouts
+// through the scenes of other games.
 public class PrintingTests
 {
     static Session TwoChance()
@@ -95,55 +94,32 @@ public class PrintingTests
         Assert.Equal("/pt C:\\Users\\shop\\barcode.png Cutter 1\n", File.ReadAllText(log));
     }
 
-    /// <summary>Makes the named scene active without building it, and gives it a printer.</summary>
-    static PrintingManager Stage(Session s, string scene)
-    {
-        var build = Runtime.SceneBuilder;
-        Runtime.SceneBuilder = _ => { };
-        try { Runtime.LoadSceneNow(scene); }
-        finally { Runtime.SceneBuilder = build; }
-        var p = Scenes.Printer();
-        s.Frames(0.1f);
-        return p;
-    }
-
-    /// <summary>A board that only shows the draw time, as GetTicketDataForPrint reads it.</summary>
-    static T Board<T>() where T : Component
-    {
-        T board = null;
-        Scenes.Prefab(typeof(T).Name, go => Scenes.Set(board = go.AddComponent<T>(), "Txt_DROW_TIME", Scenes.Text("Txt_DROW_TIME", go, "10:45")));
-        return board;
-    }
-
     static string Bets(PrintingManager p) => p.TicketText.text.Split("Point      Item      Point\n")[1].Split("  Points")[0];
 
+    /// <summary>The rules every layout rests on; each game's own names and headers are shown by its tests.</summary>
     [Fact]
-    public void LayoutsPutTwoBetsARowWithGapsByKeyLength()
+    public void LayoutsPutTwoBetsARowClearTheSlotsAndSkipEmptyOnes()
     {
-        using var s = new Session("login.json");
-        Assert.True(s.WaitFor(() => s.Scene == "Home"));
-
-        var p = Stage(s, "16LuckyCards");
-        Lucky16_Manager.Inst = Board<Lucky16_Manager>();
-        var ticket = """{"game_id":"G1","ticket_id":"T1","draw_time":"10:45","total_bet_amount":35,"card_details":{"c-11":10,"l-14":20,"k-12":5}}""";
-        p.GetTicketDataForPrint(new JSONObject(ticket));
-        Assert.Equal("  J♦\uFE0F           10             A♥\uFE0F           20\n  Q♠\uFE0F           5", Bets(p));
-        p.GetTicketDataForPrint(new JSONObject("""{"game_id":"G1","ticket_id":"T2","draw_time":"10:45","total_bet_amount":5,"card_details":{"f-13":5}}"""));
-        Assert.Equal("  K♣\uFE0F           5", Bets(p));
-
-        p = Stage(s, "Sorat");
-        Sorat_Manager.Inst = Board<Sorat_Manager>();
-        p.GetTicketDataForPrint(new JSONObject(ticket.Replace("c-11", "Amrela").Replace("l-14", "Rebit").Replace("k-12", "Egle")));
-        Assert.Equal("  UMBRELLA  10             RABBIT    20\n  EAGLE   5", Bets(p));
-
-        p = Stage(s, "Roulate_00");
-        Roullate00_Manager.Inst = Board<Roullate00_Manager>();
-        p.GetTicketDataForPrint(new JSONObject(ticket.Replace("c-11", "Red_Chokadi").Replace("l-14", "2To1_FirstRow").Replace("k-12", "17")));
-        Assert.Equal("  RD           10             2T1_FR     20\n  17           5", Bets(p));
+        using var s = new Session("login.json", scene: "16LuckyCards", print: true);
+        void Bet(string cards)
+        {
+            int printed = s.Prints().Length;
+            s.Push("{\"en\":\"LUCKY_CARD_PLACE_BET\",\"data\":{\"game_id\":\"G1\",\"ticket_id\":\"T1\",\"draw_time\":\"10:45\",\"total_bet_amount\":35,\"card_details\":" + cards + "}}");
+            Assert.True(s.WaitFor(() => s.Prints().Length > printed));
+        }
+        // two bets a row, the gap after a key chosen by its length
+        Bet("""{"c-11":10,"l-14":20,"k-12":5}""");
+        Assert.Equal("  J♦\uFE0F           10             A♥\uFE0F           20\n  Q♠\uFE0F           5", Bets(PrintingManager.Instance));
+        // the slots of a longer ticket are cleared before the next one
+        Bet("""{"f-13":5}""");
+        Assert.Equal("  K♣\uFE0F           5", Bets(PrintingManager.Instance));
 
         foreach (var (scene, header) in new[] { ("SpinToWin_Coupen", "           LUCKY 10 Fruit\n\n       For Amusement Only\n\n"), ("12LuckyCards_Coupen", "           LUCKY 12 Fruit\n\n") })
         {
-            p = Stage(s, scene);
+            s.Host.Do("scene " + scene);
+            s.Frames(0.1f);
+            var p = PrintingManager.Instance;
+            Assert.True(p != null, scene);
             p.betsPositionsKeys[0] = "A";
             p.betsPositionsBets[0] = "1";
             p.betsPositionsKeys[2] = "B";
