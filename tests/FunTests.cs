@@ -1,4 +1,3 @@
-using System.Text.Json.Nodes;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -8,13 +7,8 @@ public class FunTests
 {
     /// <summary>The script's replies without its timed pushes: each test sends the round itself.</summary>
     static string Replies()
-    {
-        var script = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Scripts", "fun.json"))).AsObject();
-        foreach (var entry in script) entry.Value.AsObject().Remove("pushes");
-        return script.ToJsonString();
-    }
+        => Session.WithoutPushes("fun.json");
 
-    static void Push(Session s, string en, string data) => s.Push("{\"en\":\"" + en + "\",\"data\":" + data + "}");
 
     static Session Join(string scene, string game)
     {
@@ -35,33 +29,33 @@ public class FunTests
         using var s = Join(scene, game);
         Assert.Equal(("1000", "20", "10:15", "00:50", "10:00"), (s.Text("TxtTotalBalance"), s.Text("TxtPlayChips"), s.Text("Txt_DROW_TIME"), s.Text("TXT_Timer_Counter"), s.Text("TxtHistTime0")));
 
-        Push(s, game + "_INIT_GAME", "{\"time\":3,\"msg\":\"New round\"}");
+        s.Push(game + "_INIT_GAME", "{\"time\":3,\"msg\":\"New round\"}");
         Assert.True(s.WaitFor(() => s.Text("TxtAdminText") == "New round in 3"));
         s.Frames(3);
         Assert.Equal("Place your chips", s.Text("TxtAdminText"));
 
-        Push(s, game + "_GAME_TIMER_START", "{\"timer\":12,\"game_id\":\"G101\"}");
+        s.Push(game + "_GAME_TIMER_START", "{\"timer\":12,\"game_id\":\"G101\"}");
         Assert.True(s.WaitFor(() => s.Text("TxtGameID") == "GAME ID : G101"));
         Assert.Equal(("Timer Strarted", "0", "00:12", true), (s.Text("TxtAdminText"), s.Text("TxtPlayChips"), s.Text("TXT_Timer_Counter"), Host.Target("BTN_BET").GetComponent<Button>().interactable));
         s.Frames(2.05f);
         Assert.Equal(("00:10", false), (s.Text("TXT_Timer_Counter"), Host.Target("BTN_BET").GetComponent<Button>().interactable));
 
-        Push(s, game + "_START_SPIN", "{\"win_card\":\"" + card + "\"}");
+        s.Push(game + "_START_SPIN", "{\"win_card\":\"" + card + "\"}");
         Assert.True(s.WaitFor(() => s.Text("TxtWinCard") == card));
         if (scene == "UndeBahar")
             Assert.Equal("UnderBahar/CenterCardAnimation/" + card, UB_Manager.Inst.Center_WinCardImage.sprite.name);
 
-        Push(s, game + "_WINNER_DECLARE", "{\"next_deal_time\":\"10:30\",\"last_win_cards\":[\"" + card + "|10:30:00\"]}");
+        s.Push(game + "_WINNER_DECLARE", "{\"next_deal_time\":\"10:30\",\"last_win_cards\":[\"" + card + "|10:30:00\"]}");
         Assert.True(s.WaitFor(() => s.Text("TxtHistResult0") == card));
         Assert.Equal(("10:30", "10:30"), (s.Text("Txt_DROW_TIME"), s.Text("TxtHistTime0")));
 
-        Push(s, game + "_WIN", "{\"win_amount\":90}");
+        s.Push(game + "_WIN", "{\"win_amount\":90}");
         Assert.True(s.WaitFor(() => s.Text("TXT_WON_AMOUNT") == "90"));
         s.Frames(0.5f);
         Assert.Equal(1f, Host.Target("Congratulation").transform.localScale.x, 3);
         Assert.Equal(scene == "UndeBahar" ? "WIN : ₹ 90" : "90", s.Text(scene == "UndeBahar" ? "TxtTotalWin" : "TxtWinChips"));
 
-        Push(s, "UPDATED_WALLET", "{\"chips\":1090,\"game_winning\":90}");
+        s.Push("UPDATED_WALLET", "{\"chips\":1090,\"game_winning\":90}");
         Assert.True(s.WaitFor(() => s.Text("TxtTotalBalance") == "1090"));
 
         s.Host.Do("click BTN_Close");
@@ -119,7 +113,7 @@ public class FunTests
                 s.WaitForSent(game + "_GAME_INFO");
             }
             int printed = s.Prints().Length;
-            Push(s, game + "_PLACE_BET", "{\"game_id\":\"G101\",\"ticket_id\":\"T9\",\"draw_time\":\"10:30\",\"total_bet_amount\":30,\"card_details\":" + bets + "}");
+            s.Push(game + "_PLACE_BET", "{\"game_id\":\"G101\",\"ticket_id\":\"T9\",\"draw_time\":\"10:30\",\"total_bet_amount\":30,\"card_details\":" + bets + "}");
             Assert.True(s.WaitFor(() => s.Prints().Length > printed));
             return s.Prints()[printed];
         }

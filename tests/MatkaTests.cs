@@ -14,7 +14,6 @@ public class MatkaTests
 
     static bool On(string button) => Host.Target(button).GetComponent<Button>().interactable;
     static float Reel(int i) => Host.Target("Spinner_Circle" + i).transform.rotation.eulerAngles.z;
-    static void Push(Session s, string en, string data) => s.Push("{\"en\":\"" + en + "\",\"data\":" + data + "}");
 
     [Fact]
     public void JoinAsksInfoAndShowsTheBoard()
@@ -36,13 +35,13 @@ public class MatkaTests
     public void RoundMessageThenCountdownLocksAtTenAndRemainingOnlyResets()
     {
         using var s = Join();
-        Push(s, "MATKA_INIT_GAME", "{\"time\":3,\"msg\":\"New round\"}");
+        s.Push("MATKA_INIT_GAME", "{\"time\":3,\"msg\":\"New round\"}");
         Assert.True(s.WaitFor(() => s.Text("TxtAdminText") == "New round in 3"));
         s.Frames(3.05f);
         Assert.Equal("Place your chips", s.Text("TxtAdminText"));
 
         s.Host.Do("click AK3");
-        Push(s, "MATKA_GAME_TIMER_START", "{\"timer\":12}");
+        s.Push("MATKA_GAME_TIMER_START", "{\"timer\":12}");
         Assert.True(s.WaitFor(() => s.Text("TXT_Timer_Counter") == "00:12"));
         Assert.Equal("", s.Text("AK3_Bet"));
         Assert.Equal("0", s.Text("TxtPlayChips"));
@@ -53,7 +52,7 @@ public class MatkaTests
         Assert.False(On("BTN_Bet"));
         Assert.False(Matka_Manager.Inst.CLICK_ACTION);
 
-        Push(s, "MATKA_REMAING_TIMER", "{\"timer\":40}");
+        s.Push("MATKA_REMAING_TIMER", "{\"timer\":40}");
         Assert.True(s.WaitFor(() => s.Text("TXT_Timer_Counter") == "00:40"));
         Assert.False(On("BTN_Bet"));
     }
@@ -78,18 +77,18 @@ public class MatkaTests
     public void SpinTurnsReelsToTheWinCardThenResultHistoryAndWin()
     {
         using var s = Join();
-        Push(s, "MATKA_START_SPIN", "{\"timer\":10,\"win_card\":\"457\"}");
+        s.Push("MATKA_START_SPIN", "{\"timer\":10,\"win_card\":\"457\"}");
         Assert.True(s.WaitFor(() => s.Text("TxtSpinValue") == ""));
         s.Frames(5);
         Assert.Equal("", s.Text("TxtSpinValue"));
         Assert.True(s.WaitFor(() => s.Text("TxtSpinValue") == "457"));
         Assert.Equal(new[] { 144f, 180f, 252f }, new[] { Reel(1), Reel(2), Reel(3) });
 
-        Push(s, "MATKA_WINNER_DECLARE", "{\"next_deal_time\":\"10:30\",\"last_win_cards\":[\"457|d|10:15\",\"1|d|1\",\"2|d|2\",\"3|d|3\",\"4|d|4\",\"5|d|5\"]}");
+        s.Push("MATKA_WINNER_DECLARE", "{\"next_deal_time\":\"10:30\",\"last_win_cards\":[\"457|d|10:15\",\"1|d|1\",\"2|d|2\",\"3|d|3\",\"4|d|4\",\"5|d|5\"]}");
         Assert.True(s.WaitFor(() => s.Text("Txt_DROW_TIME") == "10:30"));
         Assert.Equal(("457", "6"), (s.Text("TxtCard_No0"), s.Text("TxtCard_Result0")));
 
-        Push(s, "MATKA_WIN", "{\"win_amount\":90}");
+        s.Push("MATKA_WIN", "{\"win_amount\":90}");
         Assert.True(s.WaitFor(() => s.Text("TXT_WON_AMOUNT") == "90"));
         Assert.Equal("90", s.Text("TxtWinChips"));
         s.Frames(1);
@@ -185,7 +184,7 @@ public class MatkaTests
         s.Host.Do("click AK3");
         Assert.Equal("", s.Text("AK3_Bet"));
         s.Host.Do("click BTN_Info_Close");
-        Push(s, "MATKA_GAME_TIMER_START", "{\"timer\":11}");
+        s.Push("MATKA_GAME_TIMER_START", "{\"timer\":11}");
         Assert.True(s.WaitFor(() => s.Text("TXT_Timer_Counter") == "00:10"));
         s.Host.Do("click AK3");
         Assert.Equal("", s.Text("AK3_Bet"));

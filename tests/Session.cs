@@ -31,6 +31,14 @@ public sealed class Session : IDisposable
         if (scene != null) Assert.True(WaitFor(() => Scene == scene), "scene " + scene + " did not load");
     }
 
+    /// <summary>A script of tests/Scripts with its timed pushes taken out: the test sends the round itself.</summary>
+    public static string WithoutPushes(string file)
+    {
+        var script = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Scripts", file))).AsObject();
+        foreach (var entry in script) entry.Value.AsObject().Remove("pushes");
+        return script.ToJsonString();
+    }
+
     public string Scene => SceneManager.GetActiveScene().name;
 
     /// <summary>Runs frames for the given game time, without sleeping.</summary>
@@ -63,6 +71,9 @@ public sealed class Session : IDisposable
     }
 
     public void Push(string json) => Server.Push(json);
+
+    /// <summary>Pushes the event with that data object.</summary>
+    public void Push(string en, string data) => Server.Push("{\"en\":\"" + en + "\",\"data\":" + data + "}");
 
     public string Text(string name) => Host.Target(name).GetComponent<UnityEngine.UI.Text>().text;
 

@@ -1,4 +1,3 @@
-using System.Text.Json.Nodes;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -8,11 +7,7 @@ public class SpinToWinTests
 {
     /// <summary>The script without its round pushes, for the screens that a new round would clear.</summary>
     static string Quiet()
-    {
-        var script = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Scripts", "spintowin.json"))).AsObject();
-        foreach (var entry in script) entry.Value.AsObject().Remove("pushes");
-        return script.ToJsonString();
-    }
+        => Session.WithoutPushes("spintowin.json");
 
     /// <summary>Join, new round, countdown, spin, result and history: the script's round.</summary>
     static void FollowRound(Session s)
