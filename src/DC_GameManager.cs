@@ -750,6 +750,7 @@ public class DC_GameManager : MonoBehaviour
         GameMainTimer = int.Parse(data.GetField("timer").ToString().Trim(Casino_Config.Inst.trim_char_arry));
         TimerHendler.StartTimerAnim(0,GameMainTimer, false);
         CLEAR_FOR_NEW_ROUND();
+        TxtPlayChips.text = "0";
         BetPlaced = false;
         DISABLE_BUTTON_AFTER_10SEC(true);
         GameID = data.GetField("game_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);

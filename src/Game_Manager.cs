@@ -193,7 +193,7 @@ public abstract class Game_Manager : MonoBehaviour
         TXT_Timer_Counter.text = string.Format("{0:00}:{1:00}", minutes, seconds);
     }
 
-    /// <summary>The server sends the result before the spin; it shows once the spin is over.</summary>
+    /// <summary>The server sends the result with the spin; it shows at once.</summary>
     internal virtual void START_SPIN(JSONObject data)
     {
         DISABLE_BUTTON_AFTER_10SEC(false);
@@ -224,7 +224,7 @@ public abstract class Game_Manager : MonoBehaviour
     internal virtual void CONGO_WINNING(JSONObject data)
     {
         TotalWin_Chips = double.Parse(Field(data, "win_amount"));
-        Take = true;
+        Take = false;
         if (Congratulation != null)
         {
             Congratulation.OPEN_CONGRATS(TotalWin_Chips.ToString());

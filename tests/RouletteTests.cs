@@ -16,6 +16,11 @@ public class RouletteTests
         Assert.True(s.WaitFor(() => s.Text("TxtResultBall") == "17"));
         Declared(s);
         Assert.Equal("50", s.Text("TXT_WON_AMOUNT"));
+        // a won round does not hold back the next round's result ball
+        s.Push("ROULETTE_START_SPIN", "{\"win_card\":\"32\"}");
+        s.Push("ROULETTE_WINNER_DECLARE", "{\"next_deal_time\":\"11:00\",\"last_win_cards\":[\"32|10:45:00\"]}");
+        Assert.True(s.WaitFor(() => s.Text("Txt_DROW_TIME") == "11:00"));
+        Assert.Equal(("32", "32"), (s.Text("TxtResultBall"), s.Text("TxtHistResult0")));
     }
 
     [Fact]

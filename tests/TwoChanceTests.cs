@@ -71,6 +71,12 @@ public class TwoChanceTests
         s.Frames(1);
         Assert.Single(s.Sent("TWO_CHANCE_PLACE_BET"));
         Assert.False(M.CLICK_ACTION || M.BTN_BET.interactable);
+
+        // the next round starts its play total at 0
+        s.Push("""{"en":"TWO_CHANCE_GAME_TIMER_START","data":{"timer":30,"game_id":"G44"}}""");
+        Assert.True(s.WaitFor(() => s.Text("TxtGameID") == "GAME ID : G44"));
+        s.Host.Do("click Box_07");
+        Assert.Equal(("5", "5"), (Bet("Box_07"), s.Text("TxtPlayChips")));
     }
 
     [Fact]
