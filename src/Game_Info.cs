@@ -37,7 +37,7 @@ public abstract class Game_Info : MonoBehaviour
         SEND(CLAIM_REQUEST(SelectedRow_DATA_TICKETID));
     }
 
-    public void CLICK_ALL_CLAIM()
+    public virtual void CLICK_ALL_CLAIM()
     {
         SEND(ALL_CLAIM_REQUEST());
     }

@@ -27,6 +27,18 @@ public class Tripple_GameInfoManager : Game_Info
         return SocketEventManager.Inst.TRIPLE_CLAIM_TICKET(ticketID);
     }
 
+    protected override JSONObject ALL_CLAIM_REQUEST()
+    {
+        return SocketEventManager.Inst.TRIPLE_ALL_CLAIM();
+    }
+
+    /// <summary>The all-claim has no reply case: the history asked again stops the loader.</summary>
+    public override void CLICK_ALL_CLAIM()
+    {
+        base.CLICK_ALL_CLAIM();
+        CLICK_GAME_HISTORY();
+    }
+
     protected override JSONObject CANCEL_REQUEST()
     {
         return SocketEventManager.Inst.TRIPLE_CANCEL_BET();

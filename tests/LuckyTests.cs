@@ -221,6 +221,10 @@ public class LuckyTests
         Assert.Equal((35d, 900d), (DoubleChanceHendler.Inst.TotalPlay_Chips, DoubleChanceHendler.Inst.TotalWin_Chips));
         Assert.Equal("123", s.Text("TxtHistResult0"));
         s.WaitForSent("TRIPLE_GAME_HISTORY", 2);
+        s.Host.Do("click BTN_Info_AllClaim");
+        s.WaitForSent("TRIPLE_ALL_CLAIM");
+        s.WaitForSent("TRIPLE_GAME_HISTORY", 3);
+        Assert.True(s.WaitFor(() => !PreeLoader.Inst.LoaderPanel.activeSelf));
         s.Host.Do("click BTN_Info_Cancel");
         Assert.Equal("g4", s.WaitForSent("TRIPLE_CANCEL_BET").GetField("data").GetField("g_id").str);
         Assert.True(s.WaitFor(() => Message("CANCEL BET", "Bet cancel successfully")));
