@@ -74,8 +74,9 @@ public class FunTests
         using var s = Join(scene, game);
         var content = Host.Target("Game_InfoContent").transform;
         s.Host.Do("click BTN_INFO");
+        s.Frames(0.5f); // open first: Andar Bahar lists no reply that comes while the panel is closed
+        s.Host.Do("click BTN_Info_History");
         Assert.True(s.WaitFor(() => content.childCount == 1));
-        s.Frames(0.5f);
         Assert.Equal("T1", content.GetChild(0).GetChild(0).GetComponent<Text>().text);
         content.GetChild(0).GetComponent<Button>().onClick.Invoke();
 
@@ -84,7 +85,7 @@ public class FunTests
         Assert.True(s.WaitFor(() => s.Text("TXT_WON_AMOUNT") == "40"));
         int last = scene == "UndeBahar" ? 4 : 9;
         Assert.Equal(("10:30", "0"), (s.Text("TxtHistTime" + last), s.Text("TxtPlayChips")));
-        s.WaitForSent(game + "_GAME_HISTORY", 2);
+        s.WaitForSent(game + "_GAME_HISTORY", 3);
         if (scene == "UndeBahar")
             Assert.Equal(("WIN : ₹ 0", "UnderBahar/CenterCardAnimation/l-12"), (s.Text("TxtTotalWin"), UB_Manager.Inst.Center_WinCardImage.sprite.name));
         else
@@ -92,10 +93,10 @@ public class FunTests
 
         s.Host.Do("click BTN_Info_Cancel");
         Assert.Equal("\"h1\"", s.WaitForSent(game + "_CANCEL_BET").GetField("data").GetField("g_id").ToString());
-        s.WaitForSent(game + "_GAME_HISTORY", 3);
+        s.WaitForSent(game + "_GAME_HISTORY", 4);
         s.Host.Do("click BTN_Info_AllClaim");
         s.WaitForSent(game + "_ALL_CLAIM");
-        s.WaitForSent(game + "_GAME_HISTORY", 4);
+        s.WaitForSent(game + "_GAME_HISTORY", 5);
 
         s.Host.Do("click BTN_Info_Report");
         Assert.True(s.WaitFor(() => content.childCount == 1 && content.GetChild(0).GetChild(7).GetComponent<Text>().text == "19"));
