@@ -56,7 +56,7 @@ public abstract class Game_Info : MonoBehaviour
         }
     }
 
-    public void OPEN_INFO_SCREEN()
+    public virtual void OPEN_INFO_SCREEN()
     {
         GS.Inst.iTwin_Open(gameObject);
         CLICK_GAME_HISTORY();

@@ -8,9 +8,9 @@ public static partial class Scenes
     [Scene("SpinToWin")]
     static void SpinToWin()
     {
-        var board = GameBoard<Spintowin_Manager, Spintowin_GameInfo, Spintowin_History, Spintowin_Congratulation>().gameObject;
+        var board = GameBoard<Spintowin_Manager, Spintowin_GameInfo, Spintowin_History, Spintowin_Congratulation>(infoHistory: false).gameObject;
 
-        InfoPanel<SpinToWin_Account>(board, "Account", "Account", "AccountContent");
+        InfoPanel<SpinToWin_Account>(board, "Account", "Account", "AccountContent", report: false);
 
         var advance = Panel("AdvanceDraw", board).AddComponent<AdvanceDraw_Hendler>();
         var slot = Prefab("PFB_AdvanceDraw", row =>
@@ -71,5 +71,6 @@ public static partial class Scenes
         var board = GameBoard<Spintowin_Manager_Grand, Spintowin_GameInfo_Grand, Spintowin_History_Grand, Spintowin_Congratulation>().gameObject;
         var scan = Add<Spintowin_ScanTicket_Grand>("ScanTicket", board);
         Set(scan, "Input_Claim_Ticket", Input("Input_Claim_Ticket", scan.gameObject));
+        Button("BTN_TicketClaim", scan.gameObject, scan.TICKET_CLAIM);
     }
 }

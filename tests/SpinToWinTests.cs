@@ -57,13 +57,20 @@ public class SpinToWinTests
     }
 
     [Fact]
-    public void GrandFollowsARoundAndAsksTheWonTicketScanned()
+    public void GrandFollowsARoundAndClaimsTheScannedTicket()
     {
         using var s = new Session("spintowin.json", scene: "SpinToWin_Grand");
         s.WaitForSent("SINGLE_CHANCE_THREE_GAME_INFO");
         FollowRound(s);
         Assert.True(s.WaitFor(() => s.Text("TxtWinChips") == "WIN : ₹40"));
         Assert.True(Spintowin_ScanTicket_Grand.Inst.Input_Claim_Ticket.isFocused);
+        s.Host.Do("type Input_Claim_Ticket T12");
+        s.Host.Do("click BTN_TicketClaim");
+        s.Host.Do("type Input_Claim_Ticket T123");
+        s.Host.Do("click BTN_TicketClaim");
+        Assert.Equal("T123", s.WaitForSent("SINGLE_CHANCE_THREE_CLAIM").GetField("data").GetField("ticketID").str);
+        Assert.True(s.WaitFor(() => s.Text("TXT_WON_AMOUNT") == "90"));
+        Assert.Single(s.Sent("SINGLE_CHANCE_THREE_CLAIM"));
         WalletAndLeave(s, "SINGLE_CHANCE_THREE_CLOSE_GAME");
     }
 
@@ -181,6 +188,13 @@ public class SpinToWinTests
         s.Host.Do("click BTN_Account_Cancel");
         Assert.Equal("r1", s.WaitForSent("SINGLE_CHANCE_CANCEL_BET", 2).GetField("data").GetField("g_id").str);
         s.WaitForSent("SINGLE_CHANCE_GAME_HISTORY", 4);
+        // the info panel opens on the report, and each panel offers only what is listed on it
+        s.Host.Do("click BTN_INFO");
+        s.WaitForSent("SINGLE_CHANCE_REPORT");
+        Assert.True(s.WaitFor(() => Exists("Game_InfoContent/PFB_GAME_REPORT(Clone)")));
+        Assert.Equal(("100", 4), (s.Text("Game_InfoContent/TxtPlay"), s.Sent("SINGLE_CHANCE_GAME_HISTORY").Count));
+        Assert.False(Exists("BTN_Info_History") || Exists("BTN_Info_Claim") || Exists("BTN_Account_Report"));
+        s.Host.Do("click BTN_Info_Close");
 
         s.Host.Do("click BTN_REPRINT");
         s.WaitForSent("SINGLE_CHANCE_GAME_TICKET_LISTS");
