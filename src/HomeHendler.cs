@@ -31,6 +31,7 @@ public class HomeHendler : MonoBehaviour
 
     void Start()
     {
+        PreeLoader.Inst.Stop_Loader();
         TxtFrom_Date.text = TxtTo_Date.text = DateTime.Now.ToString("d/M/yyyy");
         UPDATE_DASHBOARD_BALANCH();
     }

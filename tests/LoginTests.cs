@@ -8,6 +8,8 @@ public class LoginTests
     {
         using var s = new Session("login.json");
         Assert.True(s.WaitFor(() => s.Scene == "Home"));
+        s.Frames(0.1f);
+        Assert.False(PreeLoader.Inst.LoaderPanel.activeSelf);
         Assert.Equal("u1", GS.Inst._userData.Id);
         Assert.Equal("demo", GS.Inst._userData.Name);
         Assert.Equal(1250.5, GS.Inst._userData.TotalChips);
