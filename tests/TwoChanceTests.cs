@@ -165,7 +165,8 @@ public class TwoChanceTests
     [Fact]
     public void InfoPanelListsRowsAndSendsItsRequests()
     {
-        using var s = Join(print: true);
+        // Today's report is empty; the later ones have a row.
+        using var s = Join(print: true, edit: j => j["TWO_CHANCE_REPORT"]["reply"] = new JsonArray(JsonNode.Parse("""{"data":{"game_lists":[]}}"""), j["TWO_CHANCE_REPORT"]["reply"].DeepClone()));
         s.Host.Do("click BTN_INFO");
         Assert.Equal("false", s.WaitForSent("TWO_CHANCE_GAME_HISTORY").GetField("data").GetField("is_filter").ToString());
         var rows = Host.Target("Game_InfoContent").transform;
@@ -191,9 +192,17 @@ public class TwoChanceTests
         s.WaitForSent("TWO_CHANCE_GAME_HISTORY", 5);
 
         s.Host.Do("click BTN_Info_Report");
-        Assert.True(s.WaitFor(() => rows.childCount == 1 && !Open("BTN_CLAIM")));
+        Assert.True(s.WaitFor(() => rows.childCount == 0 && !Open("BTN_CLAIM")));
+        // Reprint of an empty report throws in the script: the exception is logged and the terminal goes on
+        var log = new List<string>();
+        Debug.Output = log.Add;
+        try { s.Host.Do("click BTN_REPRINT"); }
+        finally { Debug.Output = Console.WriteLine; }
+        Assert.Contains(log, line => line.StartsWith("System.NullReferenceException"));
+        s.Host.Do("click BTN_Yesterday");
+        Assert.True(s.WaitFor(() => rows.childCount == 1));
         Assert.Equal("275", rows.GetChild(0).Find("TxtNTP").GetComponent<Text>().text);
-        foreach (var b in new[] { "BTN_Yesterday", "BTN_LastWeek", "BTN_ThisWeek", "BTN_ThisMonth" }) s.Host.Do("click " + b);
+        foreach (var b in new[] { "BTN_LastWeek", "BTN_ThisWeek", "BTN_ThisMonth" }) s.Host.Do("click " + b);
         s.Host.Do("click BTN_From_CAL");
         s.Host.Do("click BTN_Day3");
         s.Host.Do("click BTN_To_CAL");

@@ -81,11 +81,13 @@ namespace UnityEngine.UI
     {
         public class ButtonClickedEvent : UnityEvent { }
         public ButtonClickedEvent onClick = new ButtonClickedEvent();
-        /// <summary>A click from the host: ignored while the button is not interactable.</summary>
+        /// <summary>A click from the host: ignored while the button is not interactable. A script's
+        /// exception in a listener is logged and the program goes on, as Unity's event system does.</summary>
         public bool Click()
         {
             if (!IsInteractable()) return false;
-            onClick.Invoke();
+            try { onClick.Invoke(); }
+            catch (Exception e) { Debug.LogException(e); }
             return true;
         }
     }
@@ -101,6 +103,13 @@ namespace UnityEngine.UI
             set { if (_isOn == value) return; _isOn = value; onValueChanged.Invoke(value); }
         }
         public void SetIsOnWithoutNotify(bool value) => _isOn = value;
+        /// <summary>A click from the host: flips isOn, a listener's exception logged as a button's.</summary>
+        public void Click()
+        {
+            if (!IsInteractable()) return;
+            try { isOn = !isOn; }
+            catch (Exception e) { Debug.LogException(e); }
+        }
     }
 
     public class InputField : Selectable
