@@ -54,6 +54,9 @@ public class Host
     /// <summary>Runs frames for the given seconds: in real time for the program, game time for tests.</summary>
     public Action<float> Wait;
 
+    /// <summary>The game time a frame adds: FrameTime for tests, the real time since the frame before for the program.</summary>
+    public Func<float> FrameDelta = () => FrameTime;
+
     public Host(Options options)
     {
         this.options = options;
@@ -75,9 +78,9 @@ public class Host
         SocketHandler.Inst.SendData(SocketEventManager.Inst.AppLunchDetails(options.User, options.Password));
     }
 
-    public void Frame(float dt = FrameTime)
+    public void Frame()
     {
-        Runtime.Frame(dt);
+        Runtime.Frame(FrameDelta());
         if (!sentToGame && options.Scene != null && SceneManager.GetActiveScene().name == "Home")
         {
             sentToGame = true;
@@ -111,8 +114,7 @@ public class Host
                 Target(arg(1)).GetComponent<InputField>().text = parts.Length > 2 ? parts[2] : "";
                 return "";
             case "toggle":
-                var toggle = Target(arg(1)).GetComponent<Toggle>();
-                if (toggle.IsInteractable()) toggle.isOn = !toggle.isOn;
+                Target(arg(1)).GetComponent<Toggle>().Click();
                 return "";
             case "wait": Wait(float.Parse(arg(1), CultureInfo.InvariantCulture)); return "";
             case "scene": SceneManager.LoadScene(arg(1)); Frame(); return "";

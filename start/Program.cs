@@ -14,11 +14,17 @@ public static class Program
         var host = new Host(options);
         var clock = Stopwatch.StartNew();
         double last = 0;
-        void RealFrame()
+        // Every frame, also those a typed action runs, advances game time by the real time since the one before.
+        host.FrameDelta = () =>
         {
             double now = clock.Elapsed.TotalSeconds;
-            host.Frame((float)(now - last));
+            float dt = (float)(now - last);
             last = now;
+            return dt;
+        };
+        void RealFrame()
+        {
+            host.Frame();
             Thread.Sleep(TimeSpan.FromSeconds(Host.FrameTime));
         }
         host.Wait = seconds =>
