@@ -85,13 +85,15 @@ public class PrintingTests
             PlayerPrefs.SetString("FolderName", "shop");
             PlayerPrefs.SetString("PrinterNameCutter", "Cutter \"1\"");
             PrintingManager.Instance.PrintBarcode();
+            PlayerPrefs.SetString("PrinterNameCutter", "");
+            PrintingManager.Instance.PrintBarcode();
         }
         finally
         {
             Environment.SetEnvironmentVariable("PATH", path);
             Environment.SetEnvironmentVariable("MSPAINT_LOG", null);
         }
-        Assert.Equal("/pt C:\\Users\\shop\\barcode.png Cutter 1\n", File.ReadAllText(log));
+        Assert.Equal("[/pt][C:\\Users\\shop\\barcode.png][Cutter 1]\n[/pt][C:\\Users\\shop\\barcode.png][]\n", File.ReadAllText(log));
     }
 
     static string Bets(PrintingManager p) => p.TicketText.text.Split("Point      Item      Point\n")[1].Split("  Points")[0];
