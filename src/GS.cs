@@ -1,3 +1,6 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
 using UnityEngine;
 
 /// <summary>
@@ -17,6 +20,12 @@ public class GS : MonoBehaviour
         public double TotalChips;
         public double WonChips;
         public string CurrentTableId = "";
+
+        /// <summary>What PlayerPrefs keeps of the password: a PBKDF2 hash salted with the login, never the password itself.</summary>
+        public string UPASS_HASH()
+        {
+            return Convert.ToBase64String(Rfc2898DeriveBytes.Pbkdf2(UPASS, Encoding.UTF8.GetBytes(UID), 100000, HashAlgorithmName.SHA256, 32));
+        }
     }
 
     public UserData _userData = new UserData();

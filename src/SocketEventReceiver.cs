@@ -55,19 +55,19 @@ public class SocketEventReceiver : MonoBehaviour
                             {
                                 PlayerPrefs.DeleteAll();
                                 PlayerPrefs.SetString("username",GS.Inst._userData.UID);
-                                PlayerPrefs.SetString("userpass", GS.Inst._userData.UPASS);
+                                PlayerPrefs.SetString("userpass", GS.Inst._userData.UPASS_HASH());
                             }
                         }
                         else {
                             PlayerPrefs.SetString("Last_Login_User", GS.Inst._userData.Name);
                             PlayerPrefs.SetString("username", GS.Inst._userData.UID);
-                            PlayerPrefs.SetString("userpass", GS.Inst._userData.UPASS);
+                            PlayerPrefs.SetString("userpass", GS.Inst._userData.UPASS_HASH());
                         }
                     }
                     else {
                         PlayerPrefs.SetString("Last_Login_User", GS.Inst._userData.Name);
                         PlayerPrefs.SetString("username", GS.Inst._userData.UID);
-                        PlayerPrefs.SetString("userpass", GS.Inst._userData.UPASS);
+                        PlayerPrefs.SetString("userpass", GS.Inst._userData.UPASS_HASH());
                     }
                     if (!GS.Inst.Rejoin)
                     {

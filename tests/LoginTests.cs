@@ -15,7 +15,9 @@ public class LoginTests
         Assert.Equal(1250.5, GS.Inst._userData.TotalChips);
         Assert.Equal("demo", PlayerPrefs.GetString("Last_Login_User"));
         Assert.Equal("demo", PlayerPrefs.GetString("username"));
-        Assert.Equal("pw", PlayerPrefs.GetString("userpass"));
+        // the password is kept only as a hash
+        Assert.NotEqual("pw", PlayerPrefs.GetString("userpass"));
+        Assert.NotEmpty(PlayerPrefs.GetString("userpass"));
         var sent = s.Sent("AppLunchDetails")[0].GetField("data");
         Assert.Equal("\"pw\"", sent.GetField("password").ToString());
     }
