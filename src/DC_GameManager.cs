@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -567,9 +568,9 @@ public class DC_GameManager : MonoBehaviour
             Win_Number = PlayerPrefs.GetString("lastWiningSTW_Number");
         }
         
-        GS.Inst._userData.TotalChips = double.Parse(data.GetField("total_wallet").ToString().Trim(Casino_Config.Inst.trim_char_arry));
-        TotalPlay_Chips = double.Parse(data.GetField("user_total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
-        TotalWin_Chips = double.Parse(data.GetField("win").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+        GS.Inst._userData.TotalChips = double.Parse(data.GetField("total_wallet").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
+        TotalPlay_Chips = double.Parse(data.GetField("user_total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
+        TotalWin_Chips = double.Parse(data.GetField("win").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
 
         GameType_isBET = false;
        
@@ -965,7 +966,7 @@ public class DC_GameManager : MonoBehaviour
     internal void CONGO_WINNING(JSONObject data)
     {
         DC_SoundManager.Inst.PlaySFX(2);
-        TotalWin_Chips = double.Parse(data.GetField("win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+        TotalWin_Chips = double.Parse(data.GetField("win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
         DC_Congrats.Inst.OPEN_CONGRATS(TotalWin_Chips.ToString());
         TxtWinChips.text = TotalWin_Chips.ToString();
         PlayerPrefs.SetString("lastWiningSTW_Number", Win_Number);

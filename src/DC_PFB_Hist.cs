@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -70,7 +71,7 @@ public class DC_PFB_Hist : MonoBehaviour
         Txt_Won.text = data.GetField("total_win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry);
         // Played minus won: a positive value here is a loss for the player and a negative one a
         // profit; 100 played, 30 won gives 70.
-        Txt_End.text = ((double.Parse(Txt_Played.text) - double.Parse(Txt_Won.text))).ToString();// if win value is more than play value then its represent profit other wise its loss
+        Txt_End.text = ((double.Parse(Txt_Played.text, CultureInfo.InvariantCulture) - double.Parse(Txt_Won.text, CultureInfo.InvariantCulture))).ToString();// if win value is more than play value then its represent profit other wise its loss
         // The status must be an integer; values outside 0 to 4 leave Txt_Status unchanged.
         int status = int.Parse(data.GetField("status").ToString().Trim(Casino_Config.Inst.trim_char_arry));
         TxtResult.text = data.GetField("result_card").ToString().Trim(Casino_Config.Inst.trim_char_arry);

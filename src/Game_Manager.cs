@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -83,9 +84,9 @@ public abstract class Game_Manager : MonoBehaviour
         string GameState = Field(data, "game_state");
         GameID = Field(data, "game_id");
         Win_Card = Field(data, "win_card");
-        GS.Inst._userData.TotalChips = double.Parse(Field(data, "total_wallet"));
-        TotalPlay_Chips = double.Parse(Field(data, "user_total_bet_amount"));
-        TotalWin_Chips = double.Parse(Field(data, "win"));
+        GS.Inst._userData.TotalChips = double.Parse(Field(data, "total_wallet"), CultureInfo.InvariantCulture);
+        TotalPlay_Chips = double.Parse(Field(data, "user_total_bet_amount"), CultureInfo.InvariantCulture);
+        TotalWin_Chips = double.Parse(Field(data, "win"), CultureInfo.InvariantCulture);
         Txt_DROW_TIME.text = Field(data, "next_deal_time");
         if (History != null)
         {
@@ -223,7 +224,7 @@ public abstract class Game_Manager : MonoBehaviour
 
     internal virtual void CONGO_WINNING(JSONObject data)
     {
-        TotalWin_Chips = double.Parse(Field(data, "win_amount"));
+        TotalWin_Chips = double.Parse(Field(data, "win_amount"), CultureInfo.InvariantCulture);
         Take = false;
         if (Congratulation != null)
         {

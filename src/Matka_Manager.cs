@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -286,9 +287,9 @@ public class Matka_Manager : MonoBehaviour
         // in. Every field is parsed without a check, so a missing or non-numeric field throws.
         string GAME_STATE = data.GetField("game_state").ToString().Trim(Casino_Config.Inst.trim_char_arry);
         GameID = data.GetField("game_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
-        GS.Inst._userData.TotalChips = double.Parse(data.GetField("total_wallet").ToString().Trim(Casino_Config.Inst.trim_char_arry));
-        TotalPlay_Chips = double.Parse(data.GetField("user_total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
-        TotalWin_Chips = double.Parse(data.GetField("win").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+        GS.Inst._userData.TotalChips = double.Parse(data.GetField("total_wallet").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
+        TotalPlay_Chips = double.Parse(data.GetField("user_total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
+        TotalWin_Chips = double.Parse(data.GetField("win").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
 
 
         Txt_DROW_TIME.text = data.GetField("next_deal_time").ToString().Trim(Casino_Config.Inst.trim_char_arry);
@@ -960,7 +961,7 @@ public class Matka_Manager : MonoBehaviour
     {
         Matka_SoundManager.Inst.PlaySFX(2);
         Take = false;
-        TotalWin_Chips = double.Parse(data.GetField("win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+        TotalWin_Chips = double.Parse(data.GetField("win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
         Matka_Congratulation.Inst.OPEN_CONGRATS(TotalWin_Chips.ToString());
         TxtWinChips.text = TotalWin_Chips.ToString();
 

@@ -8,6 +8,7 @@ using UnityEngine.UI;
 using System.Text;
 using UnityEngine.SceneManagement;
 using Debug = UnityEngine.Debug;
+using System.Globalization;
 
 public class PrintingManager : MonoBehaviour
 {
@@ -39,7 +40,7 @@ public class PrintingManager : MonoBehaviour
         string game_Id = ticketData.GetField("game_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
         string ticket_Id = ticketData.GetField("ticket_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
          DR_Time = ticketData.GetField("draw_time").ToString().Trim(Casino_Config.Inst.trim_char_arry);
-        float total_Amt = float.Parse(ticketData.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+        float total_Amt = float.Parse(ticketData.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
 
         // Clears every slot so entries left over from a longer previous ticket are not printed.
         // The layout loops skip only "" entries.
@@ -285,7 +286,7 @@ public class PrintingManager : MonoBehaviour
             // the reprint.
             string game_Id = Spintowin_Manager.Inst.TxtGameID.text;
             string ticket_Id = ticketData.GetField("ticket_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
-            float total_Amt = float.Parse(ticketData.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+            float total_Amt = float.Parse(ticketData.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
 
             for (int i = 0; i < betsPositionsKeys.Length; i++)
             {
@@ -681,7 +682,7 @@ public class PrintingManager : MonoBehaviour
             string time_Stamps = ticketData.GetField("time_stamps").ToString().Trim(Casino_Config.Inst.trim_char_arry);
             string game_Id = ticketData.GetField("game_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
             string ticket_Id = "";
-            float total_Amt = float.Parse(ticketData.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+            float total_Amt = float.Parse(ticketData.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
 
             for (int i = 0; i < betsPositionsKeys.Length; i++)
             {
@@ -733,7 +734,7 @@ public class PrintingManager : MonoBehaviour
             string time_Stamps = ticketData.GetField("time_stamps").ToString().Trim(Casino_Config.Inst.trim_char_arry);
             string game_Id = ticketData.GetField("game_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
             string ticket_Id = "";
-            float total_Amt = float.Parse(ticketData.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+            float total_Amt = float.Parse(ticketData.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
 
             for (int i = 0; i < betsPositionsKeys.Length; i++)
             {

@@ -1,6 +1,7 @@
 // This script will receive all events from server side.
 
 using System;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -43,8 +44,8 @@ public class SocketEventReceiver : MonoBehaviour
                     GS.Inst.Rejoin = bool.Parse(_dataStr.GetField("rejoin").ToString().Trim(Casino_Config.Inst.trim_char_arry));
                     GS.Inst._userData.Id= _dataStr.GetField("_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
                     GS.Inst._userData.Name = _dataStr.GetField("user_name").ToString().Trim(Casino_Config.Inst.trim_char_arry);
-                    GS.Inst._userData.TotalChips = double.Parse(_dataStr.GetField("chips").ToString().Trim(Casino_Config.Inst.trim_char_arry));
-                    GS.Inst._userData.WonChips = double.Parse(_dataStr.GetField("game_winning").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+                    GS.Inst._userData.TotalChips = double.Parse(_dataStr.GetField("chips").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
+                    GS.Inst._userData.WonChips = double.Parse(_dataStr.GetField("game_winning").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
                     GS.Inst._userData.TotalChips = GS.Inst._userData.TotalChips + GS.Inst._userData.WonChips;
                     GS.Inst._userData.CurrentTableId = _dataStr.GetField("table_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
                     if (PlayerPrefs.HasKey("Last_Login_User"))
@@ -161,8 +162,8 @@ public class SocketEventReceiver : MonoBehaviour
                 break;
             case "UPDATED_WALLET":
                 
-                GS.Inst._userData.TotalChips= double.Parse(_dataStr.GetField("chips").ToString().Trim(Casino_Config.Inst.trim_char_arry));
-                GS.Inst._userData.WonChips = double.Parse(_dataStr.GetField("game_winning").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+                GS.Inst._userData.TotalChips= double.Parse(_dataStr.GetField("chips").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
+                GS.Inst._userData.WonChips = double.Parse(_dataStr.GetField("game_winning").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
                 Scene sct;
                 sct = SceneManager.GetActiveScene();
                 if(sct.name=="16LuckyCards")
@@ -402,8 +403,8 @@ public class SocketEventReceiver : MonoBehaviour
 
                     Tripple_GameInfoManager.Inst.CLICK_GAME_HISTORY();
                     Tripple_WinHistoryManager.Inst.Playing_History_SET(_dataStr.GetField("last_win_cards"));
-                    DoubleChanceHendler.Inst.TotalPlay_Chips = double.Parse(_dataStr.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
-                    DoubleChanceHendler.Inst.TotalWin_Chips = double.Parse(_dataStr.GetField("total_win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+                    DoubleChanceHendler.Inst.TotalPlay_Chips = double.Parse(_dataStr.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
+                    DoubleChanceHendler.Inst.TotalWin_Chips = double.Parse(_dataStr.GetField("total_win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
                     DoubleChanceHendler.Inst.Board_TEXT_DATA_SET();
                     DoubleChanceHendler.Inst.SHOW_SPINED_VALUE();
                     DoubleChanceHendler.Inst.TxtWinChips.text = "WIN:0";
@@ -1190,7 +1191,7 @@ public class SocketEventReceiver : MonoBehaviour
                     Spintowin_Manager.Inst.BetPlaced = false;
                     int tickStatus = int.Parse(_dataStr.GetField("status").ToString().Trim(Casino_Config.Inst.trim_char_arry));
                      string tickId = _dataStr.GetField("ticket_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
-                    double winMoney = double.Parse(_dataStr.GetField("total_win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+                    double winMoney = double.Parse(_dataStr.GetField("total_win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
                     switch (tickStatus)
                     {
                         case 0:
@@ -2318,7 +2319,7 @@ public class SocketEventReceiver : MonoBehaviour
                 break;
             case "SINGLE_CHANCE_THREE_WIN":
                 Spintowin_ScanTicket_Grand.Inst.Input_Claim_Ticket.Select();
-                Spintowin_Manager_Grand.Inst.TxtWinChips.text = "WIN : ₹" + double.Parse(_dataStr.GetField("win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+                Spintowin_Manager_Grand.Inst.TxtWinChips.text = "WIN : ₹" + double.Parse(_dataStr.GetField("win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
                 break;
             case "SINGLE_CHANCE_THREE_LOSS":
                 break;
@@ -2556,7 +2557,7 @@ public class SocketEventReceiver : MonoBehaviour
                 }
                 else
                 {
-                    DC_Congrats.Inst.OPEN_CONGRATS(double.Parse(_dataStr.GetField("total_win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry)).ToString());
+                    DC_Congrats.Inst.OPEN_CONGRATS(double.Parse(_dataStr.GetField("total_win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture).ToString());
                     DC_GameManager.Inst.BetPlaced = false;
                     DC_GameManager.Inst.TxtWinChips.text = "0";
                     DC_GameManager.Inst.TxtPlayChips.text = "0";
@@ -2659,8 +2660,8 @@ public class SocketEventReceiver : MonoBehaviour
                     Matka_Manager.Inst.Take = false;
 
                     Matka_GameInfo.Inst.CLICK_GAME_HISTORY();
-                    Matka_Manager.Inst.TotalPlay_Chips = double.Parse(_dataStr.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
-                    Matka_Manager.Inst.TotalWin_Chips = double.Parse(_dataStr.GetField("total_win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+                    Matka_Manager.Inst.TotalPlay_Chips = double.Parse(_dataStr.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
+                    Matka_Manager.Inst.TotalWin_Chips = double.Parse(_dataStr.GetField("total_win_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
                     Matka_Manager.Inst.Board_TEXT_DATA_SET();
 
                     Matka_Manager.Inst.SHOW_SPINED_VALUE();

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -32,7 +33,7 @@ public class Withdraw_Hendler : MonoBehaviour
         Input_Withdraw_Amount.text = "";
         // The balance shown is chips plus game_winning, each trimmed by the config characters and
         // parsed; e.g. 100 and 25.5 show "Balance : ₹ 125.5". A non-numeric field throws here.
-        Txt_Withdraw_Balanch.text = "Balance : ₹ " + ((double.Parse(data.GetField("userInfos").GetField("chips").ToString().Trim(Casino_Config.Inst.trim_char_arry))) + (double.Parse(data.GetField("userInfos").GetField("game_winning").ToString().Trim(Casino_Config.Inst.trim_char_arry)))).ToString();
+        Txt_Withdraw_Balanch.text = "Balance : ₹ " + ((double.Parse(data.GetField("userInfos").GetField("chips").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture)) + (double.Parse(data.GetField("userInfos").GetField("game_winning").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture))).ToString();
         SocketHandler.Inst.SendData(SocketEventManager.Inst.TRANSACTIONS());
         transform.localScale = Vector3.one;
     }

@@ -104,11 +104,13 @@ public class HomeTests
     [Fact]
     public void WithdrawShowsBalanceListsRequestsAndCancelsOne()
     {
+        // a device whose decimal separator is a comma reads the server's 25.5 as 25.5
+        using var culture = new DeviceCulture("de-DE");
         using var s = Home();
         var rows = Host.Target("WithdrawContent").transform;
         s.Host.Do("click BTN_Open_Withdraw");
         Assert.True(s.WaitFor(() => rows.childCount == 2));
-        Assert.Equal("Balance : ₹ 125.5", s.Text("Txt_Withdraw_Balanch"));
+        Assert.Equal("Balance : ₹ 125,5", s.Text("Txt_Withdraw_Balanch"));
         Assert.Equal("pending", rows.GetChild(0).GetComponent<PFB_Transection>().TxtStatus.text);
         Assert.False(rows.GetChild(1).GetComponent<PFB_Transection>().BTN_Cancel.gameObject.activeSelf);
 

@@ -6,6 +6,8 @@ public class LoginTests
     [Fact]
     public void LoginLoadsHomeWithTheUser()
     {
+        // on a device whose decimal separator is a comma the server's amounts still read right
+        using var culture = new DeviceCulture("de-DE");
         using var s = new Session("login.json");
         Assert.True(s.WaitFor(() => s.Scene == "Home"));
         s.Frames(0.1f);

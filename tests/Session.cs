@@ -94,3 +94,11 @@ public sealed class Session : IDisposable
         return port;
     }
 }
+
+/// <summary>The test's thread, where the frames run, in a device's culture until disposed.</summary>
+public sealed class DeviceCulture : IDisposable
+{
+    readonly System.Globalization.CultureInfo before = System.Globalization.CultureInfo.CurrentCulture;
+    public DeviceCulture(string name) => System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo(name);
+    public void Dispose() => System.Globalization.CultureInfo.CurrentCulture = before;
+}
