@@ -400,8 +400,8 @@ public class DC_GameManager : MonoBehaviour
             {
                 SocketHandler.Inst.SendData(obj);
             }
-            // Saves the bet layout and current winning number locally; JOIN_OLD_GAME prefers this
-            // saved number over the server's win_card.
+            // Saves the bet layout and current winning number locally; JOIN_OLD_GAME falls back to
+            // this saved number when the server sends no win_card.
             PlayerPrefs.SetString("lastChipsSTW_data",BET_CHIP_share_INDEX_ORDER.ToString());
             PlayerPrefs.SetString("lastBetSTW_data",BET_CHIP_share.ToString());
             PlayerPrefs.SetString("lastWiningSTW_Number", Win_Number);
@@ -549,17 +549,17 @@ public class DC_GameManager : MonoBehaviour
 
 
     /// <summary>
-    /// Rebuilds the screen from the server state when joining or rejoining. The fields used here
-    /// must be present: a missing field throws before the board is drawn.
+    /// Rebuilds the screen from the server state when joining or rejoining. The fields used here,
+    /// all but win_card, must be present: a missing field throws before the board is drawn.
     /// </summary>
     public void JOIN_OLD_GAME(JSONObject data)
     {
         PreeLoader.Inst.Stop_Loader();
         string GameState = data.GetField("game_state").ToString().Trim(Casino_Config.Inst.trim_char_arry);
         GameID = data.GetField("game_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
-        // After the first local save, the winning number comes from PlayerPrefs and the server's
-        // win_card is ignored.
-        if (!PlayerPrefs.HasKey("lastWiningSTW_Number"))
+        // The server's win_card is the current result; the number saved locally stands in only
+        // when the reply has none.
+        if (data.HasField("win_card"))
         {
             Win_Number = data.GetField("win_card").ToString().Trim(Casino_Config.Inst.trim_char_arry);
         }
@@ -957,7 +957,7 @@ public class DC_GameManager : MonoBehaviour
     {
         Txt_DROW_TIME.text = data.GetField("next_deal_time").ToString().Trim(Casino_Config.Inst.trim_char_arry);
         BetPlaced = false;
-        // Saved so a later rejoin shows this result instead of the server's win_card.
+        // Saved so a later rejoin without a server win_card still shows this result.
         PlayerPrefs.SetString("lastWiningSTW_Number", Win_Number);
         DC_History.Inst.SET_HISTO(data);
         

@@ -146,10 +146,9 @@ public class DC_Number_Henlder : MonoBehaviour, IPointerEnterHandler, IPointerEx
             BetBox.transform.localScale = Vector3.zero;
             if (BoxType != "Column" && BoxType != "Row" && Txt_MyBet.text != "")
             {
-                // The whole bet leaves the play total, but only one chip amount goes back to the
-                // balance.
+                // The whole bet leaves the play total and goes back to the balance.
                 DC_GameManager.Inst.TxtPlayChips.text = (int.Parse(DC_GameManager.Inst.TxtPlayChips.text) - int.Parse(Txt_MyBet.text)).ToString();
-                DC_GameManager.Inst.TxtTotalBalance.text = (float.Parse(DC_GameManager.Inst.TxtTotalBalance.text) + DC_GameManager.Inst.Selected_Bet_Amount).ToString();
+                DC_GameManager.Inst.TxtTotalBalance.text = (float.Parse(DC_GameManager.Inst.TxtTotalBalance.text) + int.Parse(Txt_MyBet.text)).ToString();
             }
             Txt_MyBet.text = "";
             DC_GameManager.Inst.Play_Plus = true;

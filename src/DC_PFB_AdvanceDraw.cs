@@ -77,8 +77,8 @@ public class DC_PFB_AdvanceDraw : MonoBehaviour
         else
         {
 
-            // The running draw only sets CurrentAdvance when it is toggled on and never adds to
-            // the total; switching it off still subtracts when more draws are selected.
+            // The running draw only sets CurrentAdvance and the count; it never adds to or takes
+            // from the total.
             if (DC_AdvanceDraw_Hendler.Inst.Seletced_Draw > 0)
             {
                 if (change.isOn)
@@ -92,8 +92,6 @@ public class DC_PFB_AdvanceDraw : MonoBehaviour
                     if (DC_AdvanceDraw_Hendler.Inst.Seletced_Draw > 1)
                     {
                         DC_AdvanceDraw_Hendler.Inst.Seletced_Draw = DC_AdvanceDraw_Hendler.Inst.Seletced_Draw - 1;
-                        DC_AdvanceDraw_Hendler.Inst.NewCurrentPlayAmount = DC_AdvanceDraw_Hendler.Inst.NewCurrentPlayAmount - DC_AdvanceDraw_Hendler.Inst.CurrentPlayAmount;
-                        DC_GameManager.Inst.TxtPlayChips.text = DC_AdvanceDraw_Hendler.Inst.NewCurrentPlayAmount.ToString();
 
                     }
                     else

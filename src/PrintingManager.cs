@@ -286,6 +286,7 @@ public class PrintingManager : MonoBehaviour
             // the reprint.
             string game_Id = Spintowin_Manager.Inst.TxtGameID.text;
             string ticket_Id = ticketData.GetField("ticket_id").ToString().Trim(Casino_Config.Inst.trim_char_arry);
+            DR_Time = ticketData.GetField("draw_time").ToString().Trim(Casino_Config.Inst.trim_char_arry);
             float total_Amt = float.Parse(ticketData.GetField("total_bet_amount").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
 
             for (int i = 0; i < betsPositionsKeys.Length; i++)
@@ -304,7 +305,7 @@ public class PrintingManager : MonoBehaviour
 
             DateTime ticketTime = DateTime.Parse(DateTime.Now.ToString());
             // Passing "" selects the normal layout in GenerateFileForPrint. That layout prints
-            // DR_Time, which still holds the value from the last GetTicketDataForPrint.
+            // DR_Time, the reprinted ticket's own draw time.
             Generate(ticket_Id, total_Amt, game_Id, ticketTime, "");
         }
         else
@@ -502,8 +503,7 @@ public class PrintingManager : MonoBehaviour
         TicketText.text += string.Format("  Terminal : " + GS.Inst._userData.Name + "\n");
         TicketText.text += string.Format("  Game ID : " + terminal + "\n");
         TicketText.text += string.Format("  Ticket Id : " + ticketId + "\n");
-        // DR_Time is set only by GetTicketDataForPrint. On the reprint path it keeps the draw time
-        // of the previous ticket, or stays null if no ticket was printed before.
+        // DR_Time is the draw time of the ticket being printed or reprinted.
         TicketText.text += string.Format("  Draw Time : " + DR_Time + "\n");
         TicketText.text += string.Format("  Ticket Time : " + ticketTime.ToString() + "\n");
         TicketText.text += string.Format("  Total Point : {0}", Mathf.Round(betPoints) + "\n\n");

@@ -201,7 +201,7 @@ public class SpinToWinTests
         Assert.True(s.WaitFor(() => GameObject.Find("PFB_REPRINT_TICKET(Clone)") != null));
         s.Host.Do("click BTN_Reprint");
         Assert.True(s.WaitFor(() => s.Prints().Length == 1));
-        Assert.Contains("  Ticket Id : T9\n", s.Prints()[0]);
+        Assert.Contains("  Ticket Id : T9\n  Draw Time : 10:15\n", s.Prints()[0]);
         Assert.Contains("  8           20", s.Prints()[0].Replace("             8", "  8"));
 
         s.Host.Do("click BTN_RESULT");

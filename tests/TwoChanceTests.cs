@@ -97,6 +97,12 @@ public class TwoChanceTests
         Assert.InRange(int.Parse(Bet("Box_05")), 200, 210);
         s.Host.Do("click BTN_CLEAR");
         Assert.Equal(("", "0", "1000"), (Bet("Box_05"), s.Text("TxtPlayChips"), s.Text("TxtTotalBalance")));
+        // a stake taken off whole goes back to the balance, whatever chip is chosen by then
+        s.Host.Do("click Box_05");
+        s.Host.Do("click 50");
+        s.Host.Do("rclick Box_05");
+        Assert.Equal(("", "0", "1000"), (Bet("Box_05"), s.Text("TxtPlayChips"), s.Text("TxtTotalBalance")));
+        s.Host.Do("click 10");
 
         s.Host.Do("click BTN_F1");
         s.Host.Do("click Box_11");
@@ -240,6 +246,10 @@ public class TwoChanceTests
         Assert.Equal("30", s.Text("TxtPlayChips"));
         Slot(2).isOn = false;
         Assert.Equal("20", s.Text("TxtPlayChips"));
+        // the running draw adds nothing, so switching it off takes nothing
+        Slot(1).isOn = false;
+        Assert.Equal("20", s.Text("TxtPlayChips"));
+        Slot(1).isOn = true;
 
         s.Host.Do("click BTN_Adv_SendPrint");
         var data = s.WaitForSent("TWO_CHANCE_PLACE_BET").GetField("data");
@@ -321,7 +331,14 @@ public class TwoChanceTests
     [Fact]
     public void RejoinWithTenSecondsOrLessLocksAtOnceAndCountsTheRest()
     {
-        using var s = Join(edit: j => j["TWO_CHANCE_GAME_INFO"]["reply"]["data"]["timer"] = 8);
+        using var s = Join(edit: j =>
+        {
+            j["TWO_CHANCE_GAME_INFO"]["reply"]["data"]["timer"] = 8;
+            var spin = j["TWO_CHANCE_GAME_INFO"]["reply"].DeepClone();
+            (spin["data"]["game_state"], spin["data"]["timer"], spin["data"]["win_card"]) = ("start_spin", 5, "58");
+            spin["data"]["last_win_cards"].AsArray().RemoveAt(9);
+            j["TWO_CHANCE_GAME_INFO"]["reply"] = new JsonArray(j["TWO_CHANCE_GAME_INFO"]["reply"].DeepClone(), spin);
+        });
         s.Frames(0.1f);
         Assert.Equal("00:08", s.Text("TXT_Timer_Counter"));
         Assert.False(M.CLICK_ACTION || M.BTN_BET.interactable);
@@ -330,5 +347,12 @@ public class TwoChanceTests
         Assert.Equal("00:01", s.Text("TXT_Timer_Counter"));
         s.Frames(1);
         Assert.Equal(("0", 0f), (s.Text("TXT_Timer_Counter"), Host.Target("IMG_TimerFill").GetComponent<Image>().fillAmount));
+
+        // a rejoin after a result was saved locally shows the server's win card
+        s.Push("""{"en":"TWO_CHANCE_WINNER_DECLARE","data":{"next_deal_time":"11:00","last_win_cards":["47|2|10:30:00"]}}""");
+        Assert.True(s.WaitFor(() => s.Text("Txt_DROW_TIME") == "11:00"));
+        s.Host.Do("scene Double_Chanse");
+        Assert.True(s.WaitFor(() => s.Text("Txt_DROW_TIME") == "10:45"));
+        Assert.Equal("58", s.Text("Txt_CenterSpin_Number"));
     }
 }
