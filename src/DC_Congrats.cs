@@ -16,7 +16,8 @@ public class DC_Congrats : MonoBehaviour
     {
         TXT_WON_AMOUNT.text = amount;
         OPEN_CONGO();
-        // Closes itself after 5 seconds; each call queues one more close.
+        // Closes itself 5 seconds after the last open; an earlier queued close is dropped.
+        CancelInvoke("CLOSE_CONGRATS");
         Invoke("CLOSE_CONGRATS",5f);
     }
     

@@ -212,8 +212,7 @@ public class DC_GameManager : MonoBehaviour
                         }
 
                         // Right click takes stake off a box. Repeat is enabled again only when
-                        // every main box is empty afterwards; side boxes are not part of this
-                        // check.
+                        // every main, andar and bahar box is empty afterwards.
                         if (Input.GetMouseButtonDown(1))
                         {
                             Box_Blank = true;
@@ -228,6 +227,10 @@ public class DC_GameManager : MonoBehaviour
                                     {
                                         Box_Blank = false;
                                     }
+                                }
+                                if (ANDAR_AllBox_LIST.Exists(b => b.Txt_MyBet.text != "") || BAHAR_AllBox_LIST.Exists(b => b.Txt_MyBet.text != ""))
+                                {
+                                    Box_Blank = false;
                                 }
                                 if (Box_Blank)
                                 {
@@ -406,8 +409,8 @@ public class DC_GameManager : MonoBehaviour
             PlayerPrefs.SetString("lastBetSTW_data",BET_CHIP_share.ToString());
             PlayerPrefs.SetString("lastWiningSTW_Number", Win_Number);
             // When Print_V is set the board is cleared at once for another bet. Otherwise the
-            // board keeps the stakes, and all bet input stays locked until a new round calls
-            // DISABLE_BUTTON_AFTER_10SEC(true).
+            // board keeps the stakes, and all bet input, Repeat too, stays locked until a new
+            // round calls DISABLE_BUTTON_AFTER_10SEC(true).
             if (GS.Inst.Print_V)
             {
                 CLEAR_FOR_NEW_ROUND();
@@ -418,7 +421,7 @@ public class DC_GameManager : MonoBehaviour
                 BetPlaced = true;
                 DISABLE_BUTTON_AFTER_10SEC(false);
             }
-            BTN_REPET.interactable = true;
+            BTN_REPET.interactable = GS.Inst.Print_V;
             Play_Plus = false;
         }
     }
@@ -515,7 +518,7 @@ public class DC_GameManager : MonoBehaviour
                 BetPlaced = true;
                 DISABLE_BUTTON_AFTER_10SEC(false);
             }
-            BTN_REPET.interactable = true;
+            BTN_REPET.interactable = GS.Inst.Print_V;
             Play_Plus = false;
         }
     }

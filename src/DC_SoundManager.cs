@@ -56,12 +56,10 @@ public class DC_SoundManager : MonoBehaviour
         SFXAdio_spin.Play();
     }
 
-    /// <summary>
-    /// The spin source is not muted here.
-    /// </summary>
     internal void MuteUnmuteAudio(bool tag)
     {
         BGAudio.mute = tag;
         SFXAudio.mute = tag;
+        SFXAdio_spin.mute = tag;
     }
 }

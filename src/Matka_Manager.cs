@@ -149,9 +149,8 @@ public class Matka_Manager : MonoBehaviour
 
 
             }
-            // This branch tests held, not held1. While the left button is down, a right press is
-            // ignored, and right presses otherwise depend on the left button's flag.
-            if (Input.GetMouseButtonDown(1) && held)
+            // A right press counts once until the right button is released.
+            if (Input.GetMouseButtonDown(1) && held1)
             {
                 startTime = Time.time;
                 timer = startTime;

@@ -621,8 +621,7 @@ public class PrintingManager : MonoBehaviour
                 string space = "";
                 if (betsPositionsKeys[i] != "")
                 {
-                    // Lengths 1 and 2 share a gap. Length 10 matches no case and prints with no
-                    // gap.
+                    // Lengths 1 and 2 share a gap; 10 and longer keys get the shortest one.
                     if (betsPositionsKeys[i].Length == 1) { space = one_Spce; }
                     if (betsPositionsKeys[i].Length == 2) { space = one_Spce; }
                     if (betsPositionsKeys[i].Length == 3) { space = ten_Spce; }
@@ -632,7 +631,7 @@ public class PrintingManager : MonoBehaviour
                     if (betsPositionsKeys[i].Length == 7) { space = four_Spce; }
                     if (betsPositionsKeys[i].Length == 8) { space = five_Spce; }
                     if (betsPositionsKeys[i].Length == 9) { space = six_Spce; }
-                    if (betsPositionsKeys[i].Length > 10) { space = other_Spce; }
+                    if (betsPositionsKeys[i].Length >= 10) { space = other_Spce; }
 
                     num_cnt++;
                     if (num_cnt % 2 == 1)
@@ -1039,7 +1038,7 @@ public class PrintingManager : MonoBehaviour
         Debug.Log(cmdArgument);
         try
         {
-            Process process = new Process
+            using Process process = new Process
             {
                 StartInfo =
                 {
@@ -1089,6 +1088,8 @@ public class PrintingManager : MonoBehaviour
         Debug.Log(t.width + " : " + t.height);
         byte[] _bytes = t.EncodeToPNG();
         System.IO.File.WriteAllBytes(_fullPath, _bytes);
+        UnityEngine.Object.Destroy(t);
+        UnityEngine.Object.Destroy(_texture);
         Debug.Log(_bytes.Length / 1024 + "Kb was saved as: " + _fullPath);
         Debug.Log("BRESPONSE RECIEVED 1");
     }

@@ -1076,7 +1076,7 @@ public class SocketEventReceiver : MonoBehaviour
 
                         }
                     }
-                    else
+                    else if (GS.Inst.Print_V)
                     {
                         PrintingManager.Instance.GetTicketDataForPrint(_dataStr);
                     }

@@ -291,7 +291,7 @@ public class TwoChanceTests
     }
 
     [Fact]
-    public void RepeatIsEnabledOnlyWithAnEmptyMainBoard()
+    public void RepeatIsEnabledOnlyWithAnEmptyBoard()
     {
         using var s = Join();
         Assert.False(M.BTN_REPET.interactable);
@@ -301,11 +301,15 @@ public class TwoChanceTests
         s.Host.Do("rclick Box_01");
         Assert.False(M.BTN_REPET.interactable);
         s.Host.Do("rclick Box_02");
+        Assert.False(M.BTN_REPET.interactable);
+        s.Host.Do("rclick Andar_1");
         Assert.True(M.BTN_REPET.interactable);
         s.Host.Do("click Box_02");
+        s.Host.Do("click Andar_1");
         Assert.False(M.BTN_REPET.interactable);
+        // without printing the sent stakes stay, and Repeat stays locked with the rest of the board
         s.Host.Do("click BTN_BET");
-        Assert.True(M.BTN_REPET.interactable && !M.BTN_BET.interactable);
+        Assert.False(M.BTN_REPET.interactable || M.BTN_BET.interactable);
         s.Push("""{"en":"TWO_CHANCE_GAME_TIMER_START","data":{"timer":30,"game_id":"G43"}}""");
         Assert.True(s.WaitFor(() => M.BTN_BET.interactable));
         Assert.Equal(("", "", true), (Bet("Box_02"), Bet("Andar_1"), M.BTN_REPET.interactable));
