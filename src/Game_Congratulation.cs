@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// A game's congratulation panel, as DC_Congrats: opens with the amount and closes itself after
-/// 5 seconds. Shared by the games whose scripts hold only the calls into it.
+/// A game's congratulation panel, as DC_Congrats: opens with the amount and closes itself 5
+/// seconds after its last open. Shared by the games whose scripts hold only the calls into it.
 /// </summary>
 public abstract class Game_Congratulation : MonoBehaviour
 {
@@ -13,6 +13,7 @@ public abstract class Game_Congratulation : MonoBehaviour
     {
         TXT_WON_AMOUNT.text = amount;
         GS.Inst.iTwin_Open(gameObject);
+        CancelInvoke(nameof(CLOSE_CONGRATS));
         Invoke(nameof(CLOSE_CONGRATS), 5f);
     }
 

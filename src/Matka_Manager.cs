@@ -879,7 +879,7 @@ public class Matka_Manager : MonoBehaviour
             PlayerPrefs.SetString("lastBetMTK_data", myLast_bet.ToString());
 
             // With Print_V on, the board is wiped straight after sending so another bet can
-            // follow. Otherwise the board locks for the rest of the round.
+            // follow. Otherwise the board, Repeat too, locks for the rest of the round.
             if (GS.Inst.Print_V)
             {
                 CLEAR_FOR_NEW_ROUND();
@@ -890,7 +890,7 @@ public class Matka_Manager : MonoBehaviour
                 BetPlaced = true;
                 DISABLE_BUTTON_AFTER_10SEC(false);
             }
-            BTN_REPET_BTN.interactable = true;
+            BTN_REPET_BTN.interactable = GS.Inst.Print_V;
             Play_Plus = false;
         }
 
