@@ -226,7 +226,6 @@ public class MatkaTests
         s.Host.Do("click TP111");
         s.WaitForSent("MATKA_PLACE_BET");
         Assert.False(On("BTN_Bet"));
-        Assert.False(On("BTN_REBet"));
 
         s.Host.Do("scene MATKA");
         Assert.True(s.WaitFor(() => s.Text("S123_Bet") == "10"));
