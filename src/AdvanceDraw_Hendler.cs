@@ -42,22 +42,22 @@ public class AdvanceDraw_Hendler : MonoBehaviour
         if (Input_NoOfTicks.text != "" && Input_NoOfTicks.text != " ")
         {
             int totaltick = int.Parse(Input_NoOfTicks.text);
-            int loop = 0;
+            int ticked = 0;
             for (int i = 0; i < TimeSloteParent.transform.childCount; i++)
             {
-                PFB_AdvanceDraw check = TimeSloteParent.transform.GetChild(i).GetComponent<PFB_AdvanceDraw>();
-                if (check.status != "completed")
+                PFB_AdvanceDraw slot = TimeSloteParent.transform.GetChild(i).GetComponent<PFB_AdvanceDraw>();
+                if (slot.status != "completed")
                 {
-                    bool tick = loop < totaltick;
+                    bool tick = ticked < totaltick;
                     if (tick)
                     {
-                        loop = loop + 1;
+                        ticked = ticked + 1;
                     }
-                    check.Time_Toggle.isOn = tick;
+                    slot.Time_Toggle.isOn = tick;
                 }
                 else if (totaltick != 0)
                 {
-                    check.Time_Toggle.isOn = false;
+                    slot.Time_Toggle.isOn = false;
                 }
             }
         }

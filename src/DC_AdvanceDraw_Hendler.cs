@@ -50,27 +50,27 @@ public class DC_AdvanceDraw_Hendler : MonoBehaviour
         {
 
             int totaltick = int.Parse(Input_NoOfTicks.text);
-            int loop = 0;
+            int ticked = 0;
             if (totaltick != 0)
             {
                 for (int i = 0; i < TimeSloteParent.transform.childCount; i++)
                 {
-                    DC_PFB_AdvanceDraw check = TimeSloteParent.transform.GetChild(i).GetComponent<DC_PFB_AdvanceDraw>();
-                    if (check.status != "completed")
+                    DC_PFB_AdvanceDraw slot = TimeSloteParent.transform.GetChild(i).GetComponent<DC_PFB_AdvanceDraw>();
+                    if (slot.status != "completed")
                     {
-                        if (loop < totaltick)//1 < 5
+                        if (ticked < totaltick)
                         {
-                            loop = loop + 1;
-                            check.Time_Toggle.isOn = true;
+                            ticked = ticked + 1;
+                            slot.Time_Toggle.isOn = true;
                         }
                         else
                         {
-                            check.Time_Toggle.isOn = false;
+                            slot.Time_Toggle.isOn = false;
                         }
                     }
                     else
                     {
-                        check.Time_Toggle.isOn = false;
+                        slot.Time_Toggle.isOn = false;
                     }
                 }
             }
@@ -79,10 +79,10 @@ public class DC_AdvanceDraw_Hendler : MonoBehaviour
                 // Zero unticks every open slot; completed slots are left untouched.
                 for (int i = 0; i < TimeSloteParent.transform.childCount; i++)
                 {
-                    DC_PFB_AdvanceDraw check = TimeSloteParent.transform.GetChild(i).GetComponent<DC_PFB_AdvanceDraw>();
-                    if (check.status != "completed")
+                    DC_PFB_AdvanceDraw slot = TimeSloteParent.transform.GetChild(i).GetComponent<DC_PFB_AdvanceDraw>();
+                    if (slot.status != "completed")
                     {
-                        check.Time_Toggle.isOn = false;
+                        slot.Time_Toggle.isOn = false;
                     }
                 }
             }
@@ -158,12 +158,12 @@ public class DC_AdvanceDraw_Hendler : MonoBehaviour
         json_time.Clear();
         for (int i = 0; i < TimeSloteParent.transform.childCount; i++)
         {
-            DC_PFB_AdvanceDraw check = TimeSloteParent.transform.GetChild(i).GetComponent<DC_PFB_AdvanceDraw>();
-            if (check.status != "completed")
+            DC_PFB_AdvanceDraw slot = TimeSloteParent.transform.GetChild(i).GetComponent<DC_PFB_AdvanceDraw>();
+            if (slot.status != "completed")
             {
-                if (check.Time_Toggle.isOn)
+                if (slot.Time_Toggle.isOn)
                 {
-                    json_time.Add(check.TxtTime.text);
+                    json_time.Add(slot.TxtTime.text);
                 }
             }
         }

@@ -22,17 +22,17 @@ public class DC_History : MonoBehaviour
             // Each entry is split on '|'; index 0 holds the two-character result and index 2 the
             // time, so at least three parts are expected.
             string[] data_array = data.GetField("last_win_cards")[i].ToString().Trim(Casino_Config.Inst.trim_char_arry).Split('|');
-            string Hand_One_data = data_array[0];
-            string Hand_Two_data = data_array[2];
+            string result = data_array[0];
+            string time = data_array[2];
 
             // The first character of the result goes to the Andar text and the second to the Bahar
             // text; "47" shows 4 and 7.
-            _History_Andar[i].text = Hand_One_data.Substring(0, 1);
-            _History_Bahar[i].text = Hand_One_data.Substring(1, 1);
-            _History_Double[i].text = Hand_One_data;
+            _History_Andar[i].text = result.Substring(0, 1);
+            _History_Bahar[i].text = result.Substring(1, 1);
+            _History_Double[i].text = result;
             // Only the first five characters of the time are shown, such as "10:30" out of
             // "10:30:00".
-            _History_Time[i].text = Hand_Two_data.Substring(0, 5);
+            _History_Time[i].text = time.Substring(0, 5);
         }
         
     }

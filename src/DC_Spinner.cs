@@ -10,7 +10,7 @@ public class DC_Spinner : MonoBehaviour
     public RectTransform Spin_Rect;
      private bool spinning;
      private float anglePerItem;
-     private int randomTime;
+     private int turns;
     private int itemNumber;
     public string SPIN_COLOR;
     void Start()
@@ -24,14 +24,14 @@ public class DC_Spinner : MonoBehaviour
     {
         if (SPIN_COLOR.Equals("blue"))
         {
-            randomTime = 5;
+            turns = 5;
         }
         
         else
         {
             // Blue turns 5 times and the other wheel turns 7 times the opposite way, so the two
             // wheels spin in opposite directions.
-            randomTime = 7;
+            turns = 7;
         }
         // Maps the drawn number to its slot on the wheel; a number outside 0 to 9 lands on slot 0.
         itemNumber = Get_Actual_SpinValue(number); //i am get actual position of positions in circle
@@ -40,15 +40,15 @@ public class DC_Spinner : MonoBehaviour
         {
             // Whole turns plus the slot angle: number 3 is slot 7, so blue goes to 360*5 + 7*36 =
             // 2052 degrees.
-            maxAngle = 360 * randomTime + itemNumber * anglePerItem; //convarting number to angle so conversion
+            maxAngle = 360 * turns + itemNumber * anglePerItem; //convarting number to angle so conversion
         }
         else 
         {
-            maxAngle = 360 * -randomTime + itemNumber * anglePerItem;
+            maxAngle = 360 * -turns + itemNumber * anglePerItem;
         }
         
         // The duration is 6 times the turn count: 30 for blue and 42 for the other wheel.
-        StartCoroutine(SpinTheWheel(6 * randomTime, maxAngle));
+        StartCoroutine(SpinTheWheel(6 * turns, maxAngle));
     }
 
     IEnumerator SpinTheWheel(float time, float maxAngle)
@@ -93,50 +93,50 @@ public class DC_Spinner : MonoBehaviour
     }
     private int Get_Actual_SpinValue(int no)
     {
-        int random = 0;
+        int slot = 0;
         switch (no)
         {
             case 0: // spin 0 position in decimal 6
-                random = 6;
+                slot = 6;
                 break;
 
             case 1:// spin 1 position in decimal 3
-                random = 3;
+                slot = 3;
                 break;
 
             case 2:// spin 2 position in decimal 5
-                random = 5;
+                slot = 5;
                 break;
 
             case 3:// spin 3 position in decimal 7
-                random = 7;
+                slot = 7;
                 break;
 
             case 4:// spin 4 position in decimal 9
-                random = 9;
+                slot = 9;
                 break;
 
             case 5:// spin 5 position in decimal 2
-                random = 2;
+                slot = 2;
                 break;
 
             case 6:// spin 6 position in decimal 4
-                random = 4;
+                slot = 4;
                 break;
 
             case 7: // spin 7 position in decimal 1
-                random = 1;
+                slot = 1;
                 break;
 
             case 8:// spin 8 position in decimal 8
-                random = 8;
+                slot = 8;
                 break;
 
             case 9: // spin 9 position in decimal 0
-                random = 0;
+                slot = 0;
                 break;
         }
 
-        return random;
+        return slot;
     }
 }

@@ -44,11 +44,11 @@ public class Lucky12_Coupen_TimerHendler : MonoBehaviour
         End_Ammount = endTimer;
         Timer_flag = true;
         check = false;
-            TimeSpan sec1 = TimeSpan.FromSeconds(TimerCountEndAmount);
-            string s1 = sec1.Minutes.ToString();
-            string s2 = sec1.Seconds.ToString("00");
+            TimeSpan remaining = TimeSpan.FromSeconds(TimerCountEndAmount);
+            string minutes = remaining.Minutes.ToString();
+            string seconds = remaining.Seconds.ToString("00");
             // Only one minute digit is padded, so 75 seconds shows 01:15.
-            TXT_Timer_Counter.text ="0" +s1 +":"+s2;
+            TXT_Timer_Counter.text ="0" +minutes +":"+seconds;
 
         InvokeRepeating("Time_Count", 1, 1);
 
@@ -83,10 +83,10 @@ public class Lucky12_Coupen_TimerHendler : MonoBehaviour
         {
             TimerCountEndAmount--;
 
-            TimeSpan sec1 = TimeSpan.FromSeconds(TimerCountEndAmount);
-            string s1 = sec1.Minutes.ToString();
-            string s2 = sec1.Seconds.ToString("00");
-            TXT_Timer_Counter.text ="0" +s1 +":"+s2;
+            TimeSpan remaining = TimeSpan.FromSeconds(TimerCountEndAmount);
+            string minutes = remaining.Minutes.ToString();
+            string seconds = remaining.Seconds.ToString("00");
+            TXT_Timer_Counter.text ="0" +minutes +":"+seconds;
             // From ten seconds down, the buttons are disabled again on every tick.
             if (TimerCountEndAmount <= 10)
             {

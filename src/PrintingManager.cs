@@ -693,17 +693,17 @@ public class PrintingManager : MonoBehaviour
 
             for (int j = 0; j < ticketData.GetField("card_details").keys.Count; j++)
             {
-                string dataPlay = ticketData.GetField("card_details").keys[j];
+                string groupName = ticketData.GetField("card_details").keys[j];
                 // Loops over every entry of each group. num_cnt_ runs across all groups and is
                 // bounded by betsPositionsKeys.Length.
-                for (int i = 0; i < ticketData.GetField("card_details").GetField(dataPlay).Count; i++)
+                for (int i = 0; i < ticketData.GetField("card_details").GetField(groupName).Count; i++)
                 {
-                    string Key = ticketData.GetField("card_details").GetField(dataPlay).keys[i];
+                    string Key = ticketData.GetField("card_details").GetField(groupName).keys[i];
                     // Each key is the upper-cased group name followed by the number inside that
                     // group. The Length 2/4/6 gaps in the default layout of
                     // GenerateFileForPrint_DC depend on this combined length.
-                    betsPositionsKeys[num_cnt_] = Replace_Key(dataPlay).ToUpper() + Key;
-                    betsPositionsBets[num_cnt_] = ticketData.GetField("card_details").GetField(dataPlay).GetField(Key).ToString().Trim(Casino_Config.Inst.trim_char_arry);
+                    betsPositionsKeys[num_cnt_] = Replace_Key(groupName).ToUpper() + Key;
+                    betsPositionsBets[num_cnt_] = ticketData.GetField("card_details").GetField(groupName).GetField(Key).ToString().Trim(Casino_Config.Inst.trim_char_arry);
                     num_cnt_++;
                 }
             }
@@ -743,8 +743,8 @@ public class PrintingManager : MonoBehaviour
 
             for (int j = 0; j < ticketData.GetField("card_details").keys.Count; j++)
             {
-                string dataPlay = ticketData.GetField("card_details").keys[j];
-                betsPositionsKeys[j] = dataPlay;
+                string betKey = ticketData.GetField("card_details").keys[j];
+                betsPositionsKeys[j] = betKey;
                 betsPositionsBets[j] = ticketData.GetField("card_details")[j].ToString().Trim(Casino_Config.Inst.trim_char_arry);
             }
 
@@ -1018,22 +1018,22 @@ public class PrintingManager : MonoBehaviour
     {
         // Counts lines by splitting on "\n", so N newlines give N+1 parts. The printed area height
         // is 13 units per line. Example: 30 parts give a height of 390.
-        int newLines = TicketText.text.Split(new[] { "\n" }, StringSplitOptions.None).Length;
+        int lineCount = TicketText.text.Split(new[] { "\n" }, StringSplitOptions.None).Length;
         // Always prints the barcode image named after the current currticketId. A generator must
         // set currticketId and save that PNG before this runs, or an older or missing file is
         // used.
-        smartPrinter.PrintDocument(TicketText.text, Application.dataPath + "\\StreamingAssets\\logo.png", 400, barcodePath + "\\barPlay" + currticketId + ".png", newLines * 13, 35, 8);
+        smartPrinter.PrintDocument(TicketText.text, Application.dataPath + "\\StreamingAssets\\logo.png", 400, barcodePath + "\\barPlay" + currticketId + ".png", lineCount * 13, 35, 8);
     }
 
     public void PrintBarcode()
     {
         // Both values are empty when these PlayerPrefs keys are unset. The image path and printer
         // name are then incomplete.
-        string Cc = PlayerPrefs.GetString("PrinterNameCutter", "");
-        String PrintQ = "C:\\Users\\" + PlayerPrefs.GetString("FolderName", "") + "\\barcode.png";
+        string cutterPrinter = PlayerPrefs.GetString("PrinterNameCutter", "");
+        String imagePath = "C:\\Users\\" + PlayerPrefs.GetString("FolderName", "") + "\\barcode.png";
         // Quotes are stripped from both values before they are wrapped in quotes. This keeps each
         // one a single argument to mspaint's /pt print switch.
-        String cmdArgument = "/pt \"" + PrintQ.Replace("\"", "") + "\" \"" + Cc.Replace("\"", "") + "\"";
+        String cmdArgument = "/pt \"" + imagePath.Replace("\"", "") + "\" \"" + cutterPrinter.Replace("\"", "") + "\"";
 
         Debug.Log(cmdArgument);
         try
