@@ -41,10 +41,9 @@ public class DC_GameInfo : MonoBehaviour
         // will find it unset.
         Inst = this;
 
-        DateTime cDate = DateTime.Now;
         // Both dates start as today in d/M/yyyy, for example 5/3/2024 with no leading zeros; this
         // text is sent to the server as it stands.
-        TxtFrom_CAL.text = Txt_To_CAL.text = cDate.ToString("d/M/yyyy");
+        TxtFrom_CAL.text = Txt_To_CAL.text = DateTime.Now.ToString("d/M/yyyy");
     }
 
 

@@ -160,8 +160,7 @@ public class DC_GameManager : MonoBehaviour
 
     void Update()
     {
-        DateTime myDateTime = System.DateTime.Now;
-        Txt_CurrentTime.text = "Current Time :" + myDateTime.ToString();
+        Txt_CurrentTime.text = "Current Time :" + DateTime.Now.ToString();
 
         // Board clicks are handled only while CLICK_ACTION is true and the info panel,
         // advance-draw panel and message popup are all closed (scale x of 0 or less counts as
@@ -537,16 +536,7 @@ public class DC_GameManager : MonoBehaviour
     bool CHECK_AC()
     {
         DC_SoundManager.Inst.PlaySFX(0);
-        bool st = false;
-        if (Toggle_AC.isOn)
-        {
-            st = true;
-        }
-        else
-        {
-            st = false;
-        }
-        return st;
+        return Toggle_AC.isOn;
     }
 
 

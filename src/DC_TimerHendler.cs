@@ -102,7 +102,7 @@ public class DC_TimerHendler : MonoBehaviour
         else
         {
             // The display drops from the mm:ss format to a plain 0.
-            TXT_Timer_Counter.text = 0.ToString();
+            TXT_Timer_Counter.text = "0";
             CancelInvoke(nameof(Time_Count));
         }
     }
@@ -110,7 +110,7 @@ public class DC_TimerHendler : MonoBehaviour
     public void reset_turn_timer()
     {
         CancelInvoke(nameof(Time_Count));
-        TXT_Timer_Counter.text = 0.ToString();
+        TXT_Timer_Counter.text = "0";
         Timer_flag = false;
         check = false;
         FillerIMG.fillAmount = 0f;

@@ -398,14 +398,14 @@ public class Matka_Manager : MonoBehaviour
             {
                 if (PlayerPrefs.HasKey("lastChipsMTK_data"))
                 {
-                    JSONObject ja = new JSONObject(PlayerPrefs.GetString("lastChipsMTK_data"));
-                    JSONObject jas = new JSONObject(PlayerPrefs.GetString("lastBetMTK_data"));
+                    JSONObject savedBoxes = new JSONObject(PlayerPrefs.GetString("lastChipsMTK_data"));
+                    JSONObject savedBets = new JSONObject(PlayerPrefs.GetString("lastBetMTK_data"));
 
 
-                    for (int my = 0; my < ja.Count; my++)
+                    for (int i = 0; i < savedBoxes.Count; i++)
                     {
-                        Last_BETBOX_LIST.Add(AllBox_LIST[int.Parse(ja[my].ToString())]);
-                        Last_BETBOX_LIST[my].My_Last_BetValue = jas[my].ToString().Trim(Casino_Config.Inst.trim_char_arry);
+                        Last_BETBOX_LIST.Add(AllBox_LIST[int.Parse(savedBoxes[i].ToString())]);
+                        Last_BETBOX_LIST[i].My_Last_BetValue = savedBets[i].ToString().Trim(Casino_Config.Inst.trim_char_arry);
                     }
 
                     // The stake display is reset before the repeat runs, so the repeat can add the
@@ -971,17 +971,7 @@ public class Matka_Manager : MonoBehaviour
     private bool CHECK_AC()
     {
         Matka_SoundManager.Inst.PlaySFX(0);
-        bool ac = false;
-        if (Toggle_AC.isOn)
-        {
-            ac = true;
-        }
-        else
-        {
-            ac = false;
-        }
-
-        return ac;
+        return Toggle_AC.isOn;
     }
 
     private void BTN_DOUBLE()

@@ -39,7 +39,7 @@ public class Matka_Timer : MonoBehaviour
         }
         else
         {
-            TXT_Timer_Counter.text = 0.ToString();
+            TXT_Timer_Counter.text = "0";
             CancelInvoke(nameof(Time_Count));
         }
     }

@@ -147,8 +147,7 @@ public class SocketEventReceiver : MonoBehaviour
             case "USER_BLOCK":
                 if (bool.Parse(_dataStr.GetField("is_block").ToString().Trim(Casino_Config.Inst.trim_char_arry)))
                 {
-                    Scene cs = SceneManager.GetActiveScene();
-                    if (cs.name == "Login")
+                    if (SceneManager.GetActiveScene().name == "Login")
                     {
                         CommenMSG.Inst.MSG("USER BLOCK", _dataStr.GetField("message").ToString().Trim(Casino_Config.Inst.trim_char_arry));
                     }
@@ -164,53 +163,37 @@ public class SocketEventReceiver : MonoBehaviour
                 
                 GS.Inst._userData.TotalChips= double.Parse(_dataStr.GetField("chips").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
                 GS.Inst._userData.WonChips = double.Parse(_dataStr.GetField("game_winning").ToString().Trim(Casino_Config.Inst.trim_char_arry), CultureInfo.InvariantCulture);
-                Scene sct;
-                sct = SceneManager.GetActiveScene();
+                Scene sct = SceneManager.GetActiveScene();
                 if(sct.name=="16LuckyCards")
                     Lucky16_Manager.Inst.Board_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name=="12LuckyCards"|| sct.name == "12LuckyCards_New")
                     Lucky12_Manager.Inst.Board_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name=="12LuckyCards_Coupen")
                     Lucky12_Coupen_Manager.Inst.Board_TEXT_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name=="DoubleChance")
                     DoubleChanceHendler.Inst.Board_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name == "Roulate_00")
                     Roullate00_Manager.Inst.Board_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name == "Roulate_0")
                     Roullate_0_Manager.Inst.Board_DATA();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name == "Roulate_Mini")
                     Roullate_Mini_Manager.Inst.Board_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name=="SpinToWin")
                     Spintowin_Manager.Inst.Board_TEXT_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name == "SpinToWin_Coupen")
                     Spintowin_Manager_Coupen.Inst.Board_TEXT_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name == "SpinToWin_Grand")
                     Spintowin_Manager_Grand.Inst.Board_TEXT_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name =="FunTarget" || sct.name == "FunTarget_New" || sct.name == "FunTarget_Three")
                     Fun_Manager.Inst.Board_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name=="UndeBahar")
                     UB_Manager.Inst.Board_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name == "European_Roullate")
                     EU_Manager.Inst.Board_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name == "Sorat")
                     Sorat_Manager.Inst.Board_DATA_SET();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name == "Home")
                     HomeHendler.Inst.UPDATE_DASHBOARD_BALANCH();
-                sct = SceneManager.GetActiveScene();
                 if (sct.name == "Double_Chanse")
                     DC_GameManager.Inst.Board_TEXT_DATA_SET();
                 break;
@@ -1066,10 +1049,10 @@ public class SocketEventReceiver : MonoBehaviour
                     Spintowin_Manager.Inst.TxtAdminText.text = "Bet successfully placed";
                     if (_dataStr.HasField("is_advance"))
                     {
-                        bool hfi = bool.Parse(_dataStr.GetField("is_advance").ToString().Trim(Casino_Config.Inst.trim_char_arry));
+                        bool isAdvance = bool.Parse(_dataStr.GetField("is_advance").ToString().Trim(Casino_Config.Inst.trim_char_arry));
                         if (GS.Inst.Print_V)
                         {
-                            if (!hfi)
+                            if (!isAdvance)
                                 PrintingManager.Instance.GetTicketDataForPrint(_dataStr);
                             else
                                 PrintingManager.Instance.GetTicketDataPrint_ADVANCE_DR(_dataStr);
